@@ -1,0 +1,12 @@
+using UnityEngine;
+[System.SerializableAttribute()]
+public class AlphabetPrefabAssetbundle
+:
+    MonoBehaviour
+{
+    /// <summary>
+    /// Has no behaviour.
+    /// </summary>
+    public AlphabetPrefabAssetbundle (){}
+    public virtual void  Main (){}
+}

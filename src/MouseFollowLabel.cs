@@ -1,0 +1,18 @@
+using UnityEngine;
+[System.SerializableAttribute()]
+public class MouseFollowLabel
+:
+    MonoBehaviour
+{
+    public MouseFollowLabel (){}
+    public virtual void  Update (){
+        // The text is overwritten every frame, so the "legenda" set in Main does not last.
+        guiText.text = "nada2";
+        var mousePos = Input.mousePosition;
+        // Offsets the label to the mouse position, in pixels.
+        guiText.pixelOffset = mousePos;
+    }
+    public virtual void  Main (){
+        guiText.text = "legenda";
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+[Serializable]
+public enum OperationType6
+{
+    /// <summary>
+    /// The order sets the numeric values, so members should be added only at the end.
+    /// </summary>
+    All,
+    Equals,
+    Contains,
+    Greater,
+    GreaterThanOrEqual,
+    LessThan,
+    LessThanOrEqual,
+    Between
+}

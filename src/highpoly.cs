@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class highpoly : MonoBehaviour {
+
+public void Main () {
+}
+}

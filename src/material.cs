@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class material : MonoBehaviour
+{
+	public virtual void Update()
+	{
+		// Each frame, Certo2 is assigned whenever the renderer's material differs from Certo2 or
+		// from raiox.
+		if (renderer.material != Certo2 || renderer.material != raiox)
+		{
+			renderer.material = Certo2;
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+	public Material Certo2;
+	
+	public Material raiox;
+	
+	public material()
+	{
+	}
+}
