@@ -35,6 +35,14 @@ public class MouseOrbitPanV2 : MonoBehaviour
     [NonSerialized]
     public static string posicao = "frente";
     
+    public Material matselect2;
+    
+    /// <summary>
+    /// The selection material that legendav4 gives a part marked as origin or insertion.
+    /// </summary>
+    [NonSerialized]
+    public static Material matselect;
+    
     public MouseOrbitPanV2 ()
     {
         this.xSpeed = 250f;
@@ -114,6 +122,7 @@ public class MouseOrbitPanV2 : MonoBehaviour
     
     public virtual void Main ()
     {
+        matselect = matselect2;
     }
     
 }

@@ -28,7 +28,7 @@ public void tagtag (int algo) {
 
 if((gameObject.tag != "select") && (wMusculatura.origem == 1)){
 thetag = "select"; 
-	gameObject.renderer.material = OrbitCam.matselect;
+	gameObject.renderer.material = MouseOrbitPanV2.matselect;
 	gameObject.AddComponent("gizmoleg");
  
  doonce = 1;

@@ -56,18 +56,18 @@ public class onScreenControl : MonoBehaviour{
 		if((mysearchV2.anatomySearchTerm==string.Empty)&&(showControls==1)){
 	// btnpressed is reset to 0 on each GUI event and set to 1 by any held button, so other scripts
 	// see 1 only while a button is being held.
-	btnpressed=0; if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,130*scaleY,60*scaleX,40*scaleY), upTexture)){target.transform.Translate(new Vector3(0, 1, 0) * velomovi * 30 * Time.deltaTime * OrbitCam.dist,Camera.main.transform); btnpressed=1;}
-	if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,210*scaleY,60*scaleX,40*scaleY), downTexture)){target.transform.Translate(new Vector3(0,1, 0) * -velomovi * 30 * Time.deltaTime * OrbitCam.dist,Camera.main.transform); btnpressed=1;}
-	if(GUI.RepeatButton(new Rect(Screen.width-70*scaleX,170*scaleY,60*scaleX,40*scaleY), rightTexture)){target.transform.Translate(new Vector3(1, 0, 0) * velomovi * 30 * Time.deltaTime * OrbitCam.dist,Camera.main.transform); btnpressed=1;}
-	if(GUI.RepeatButton(new Rect(Screen.width-190*scaleX,170*scaleY,60*scaleX,40*scaleY), leftTexture)){target.transform.Translate(new Vector3(1,0, 0) * -velomovi * 30 * Time.deltaTime * OrbitCam.dist,Camera.main.transform); btnpressed=1;}
-	if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,270*scaleY,60*scaleX,40*scaleY), rupTexture)){OrbitCam.y -= 30 * Time.deltaTime;btnpressed=1;}
-	if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,350*scaleY,60*scaleX,40*scaleY), rdownTexture)){OrbitCam.y += 30 * Time.deltaTime; btnpressed=1;}
-	if(GUI.RepeatButton(new Rect(Screen.width-70*scaleX,310*scaleY,60*scaleX,40*scaleY), rrightTexture)){OrbitCam.x += 30 * Time.deltaTime; btnpressed=1;}
-	if(GUI.RepeatButton(new Rect(Screen.width-190*scaleX,310*scaleY,60*scaleX,40*scaleY), rleftTexture)){OrbitCam.x -= 30 * Time.deltaTime; btnpressed=1;}
+	btnpressed=0; if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,130*scaleY,60*scaleX,40*scaleY), upTexture)){target.transform.Translate(new Vector3(0, 1, 0) * velomovi * 30 * Time.deltaTime * MouseOrbitPanV2.distance,Camera.main.transform); btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,210*scaleY,60*scaleX,40*scaleY), downTexture)){target.transform.Translate(new Vector3(0,1, 0) * -velomovi * 30 * Time.deltaTime * MouseOrbitPanV2.distance,Camera.main.transform); btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-70*scaleX,170*scaleY,60*scaleX,40*scaleY), rightTexture)){target.transform.Translate(new Vector3(1, 0, 0) * velomovi * 30 * Time.deltaTime * MouseOrbitPanV2.distance,Camera.main.transform); btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-190*scaleX,170*scaleY,60*scaleX,40*scaleY), leftTexture)){target.transform.Translate(new Vector3(1,0, 0) * -velomovi * 30 * Time.deltaTime * MouseOrbitPanV2.distance,Camera.main.transform); btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,270*scaleY,60*scaleX,40*scaleY), rupTexture)){MouseOrbitPanV2.y -= 30 * Time.deltaTime;btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,350*scaleY,60*scaleX,40*scaleY), rdownTexture)){MouseOrbitPanV2.y += 30 * Time.deltaTime; btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-70*scaleX,310*scaleY,60*scaleX,40*scaleY), rrightTexture)){MouseOrbitPanV2.x += 30 * Time.deltaTime; btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-190*scaleX,310*scaleY,60*scaleX,40*scaleY), rleftTexture)){MouseOrbitPanV2.x -= 30 * Time.deltaTime; btnpressed=1;}
 	// Zoom changes distance by 3 units per second of holding, and nothing here keeps it from going
 	// below zero.
-	if(GUI.RepeatButton(new Rect(Screen.width-190*scaleX,65*scaleY,56*scaleX,40*scaleY), "+")){OrbitCam.dist += 3 * Time.deltaTime; btnpressed=1;}
-	if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,65*scaleY,56*scaleX,40*scaleY), "-")){OrbitCam.dist -= 3 * Time.deltaTime; btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-190*scaleX,65*scaleY,56*scaleX,40*scaleY), "+")){MouseOrbitPanV2.distance += 3 * Time.deltaTime; btnpressed=1;}
+	if(GUI.RepeatButton(new Rect(Screen.width-130*scaleX,65*scaleY,56*scaleX,40*scaleY), "-")){MouseOrbitPanV2.distance -= 3 * Time.deltaTime; btnpressed=1;}
 	if(GUI.Button(new Rect(Screen.width-70*scaleX,65*scaleY,56*scaleX,40*scaleY), (">>"))){toshowControls=0;}
 	// OnGUI runs several times per frame, so the hide is delayed one frame through a coroutine
 	// rather than flipping the flag in mid-draw.

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using CompilerGenerated;
 
 [Serializable]
 public class teste :	MonoBehaviour

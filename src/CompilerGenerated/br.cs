@@ -1,0 +1,10 @@
+namespace CompilerGenerated
+{
+    using System;
+
+    /// <summary>
+    /// The callback that TouchUpAdapter wraps: teste hands its onTouchUpE, which takes no arguments.
+    /// </summary>
+    [Serializable]
+    public delegate void br();
+}
