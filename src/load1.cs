@@ -41,6 +41,5 @@ if(GUI.Button(new Rect (Screen.width/2-50, Screen.height/2+100, 100, 25), "sair 
 public GUISkin myskin;
 
 public void Main () {
-Application.LoadLevel(2);
 }
 }
