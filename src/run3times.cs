@@ -16,7 +16,7 @@ public int beta;
 	Application.LoadLevel(1);    
     }
 // Launches 1 to 4 go to level 1; from the fifth launch on, level 3 is loaded.
-if(beta>=4){
+else if(beta>=4){
 	Application.LoadLevel(3);  
 }
 }//finish start

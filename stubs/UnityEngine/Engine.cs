@@ -32,7 +32,7 @@ namespace UnityEngine
         public static void Reset(IList<Action> buildScenes)
         {
             foreach (var o in objects) o.destroyed = true;
-            objects.Clear(); destroyQueue.Clear(); awoken.Clear(); log.Clear();
+            objects.Clear(); destroyQueue.Clear(); awoken.Clear(); log.Clear(); routines.Clear();
             scenes = buildScenes; pendingLevel = -1; frame = 0; QuitRequested = false;
             Application.loadedLevel = 0; Time.time = 0; Time.timeScale = 1;
             Input.Reset(); GUI.ResetState(); PlayerPrefs.cache = null;
@@ -51,12 +51,12 @@ namespace UnityEngine
             started = true;
             foreach (var go in objects.Skip(first).ToList())
                 if (go.activeInHierarchy)
-                    foreach (var b in go.components.OfType<Behaviour>().ToList()) Wake(b, awake: true);
+                    foreach (var b in go.components.OfType<Behaviour>().ToList()) Wake(b);
         }
         internal static void RequestLevel(int n) => pendingLevel = n;
 
         /// <summary>Awake and Main once, then OnEnable when the behaviour is enabled.</summary>
-        internal static void Wake(Behaviour b, bool awake = true)
+        internal static void Wake(Behaviour b)
         {
             if (!b.gameObject.activeInHierarchy) return;
             if (awoken.Add(b)) { Call(b, "Awake"); Call(b, "Main"); }

@@ -84,7 +84,7 @@ namespace UnityEngine
             c.owner = this;
             c.name = name;
             components.Add(c);
-            if (c is Behaviour b && Engine.started) Engine.Wake(b, awake: true);
+            if (c is Behaviour b && Engine.started) Engine.Wake(b);
             return c;
         }
 

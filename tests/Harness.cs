@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A run of the player's command loop on a scene of a build, with its own data folder.</summary>
+public class Run
+{
+    public readonly CommandLoop Loop = new CommandLoop(TextWriter.Null);
+    public readonly string Data;
+
+    public Run(Action[] build, int scene, string infoBio = "0")
+    {
+        Data = Path.Combine(Path.GetTempPath(), "anatomy-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Data);
+        File.WriteAllText(Path.Combine(Data, "info.bio"), infoBio + "\n");
+        Builds.UseProjectFolders(Data);
+        Loop.Start(build, scene);
+    }
+
+    public string Do(params string[] commands) => string.Join("\n", commands.Select(Loop.Do));
+
+    public static Run Corpo() => new Run(Builds.Demo, 2);
+
+    public GuiControl Control(string text) => GUI.Controls.FirstOrDefault(c => c.text == text);
+    public bool Shows(string text) => GUI.Controls.Any(c => c.text == text);
+    public GameObject Part(string path) => CommandLoop.ByPath(path);
+}
