@@ -170,8 +170,4 @@ public static partial class Scenes
     }
 
     static string PathOf(GameObject g) => g.transform.parent == null ? g.name : PathOf(g.transform.parent.gameObject) + "/" + g.name;
-
-    public static void Cranio() { Camera(); }
-    public static void Musculos() { Camera(); }
-    public static void Testes() { Camera(); }
 }

@@ -15,7 +15,12 @@ public class Run
     public Run(Action[] build, int scene, string infoBio = "0")
     {
         Data = Path.Combine(Path.GetTempPath(), "anatomy-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Data);
+        foreach (var file in Directory.GetFiles(Path.Combine(Builds.Root(), "player", "Data"), "*", SearchOption.AllDirectories).Where(f => !f.EndsWith("prefs.txt") && !f.EndsWith("loader.bio")))
+        {
+            var copy = Path.Combine(Data, Path.GetRelativePath(Path.Combine(Builds.Root(), "player", "Data"), file));
+            Directory.CreateDirectory(Path.GetDirectoryName(copy));
+            File.Copy(file, copy);
+        }
         File.WriteAllText(Path.Combine(Data, "info.bio"), infoBio + "\n");
         Builds.UseProjectFolders(Data);
         Loop.Start(build, scene);

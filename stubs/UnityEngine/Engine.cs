@@ -100,7 +100,7 @@ namespace UnityEngine
         internal static void LogException(Exception ex)
         {
             while (ex is TargetInvocationException && ex.InnerException != null) ex = ex.InnerException;
-            var at = ex.StackTrace?.Split('\n').FirstOrDefault(l => !l.Contains("UnityEngine."))?.Trim();
+            var at = ex.StackTrace?.Split('\n').FirstOrDefault(l => !l.Contains(" System.") && !l.Contains(" UnityEngine."))?.Trim();
             Log(ex.GetType().Name + ": " + ex.Message + (at != null ? " " + at : ""));
         }
 

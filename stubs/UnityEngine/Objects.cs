@@ -127,9 +127,10 @@ namespace UnityEngine
             }
             return null;
         }
-        public static GameObject FindWithTag(string tag) => Engine.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
+        static string Tag(string tag) => tag ?? throw new ArgumentNullException(nameof(tag));
+        public static GameObject FindWithTag(string tag) => Tag(tag) == null ? null : Engine.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
         public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
-        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+        public static GameObject[] FindGameObjectsWithTag(string tag) => Tag(tag) == null ? null : Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
     }
 
     public class Component : Object
