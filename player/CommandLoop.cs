@@ -20,7 +20,7 @@ public class CommandLoop
     public bool Finished => quit || Engine.QuitRequested;
 
     public const string Help =
-        "commands: click <text> | click <x> <y> | hold <text> <frames> | type <text> | erase <n> | hover <path>|none\n" +
+        "commands: click <text>[@Script] | click <x> <y> | hold <text> <frames> | type <text> | erase <n> | hover <path>|none\n" +
         "  press left|right | release left|right | key <name> [frames] | wheel <value> | mouse <dx> <dy> | move <x> <y>\n" +
         "  wait <seconds> | controls | show <path> | tag <tag> | quit";
 
@@ -115,8 +115,12 @@ public class CommandLoop
     public static Vector2? PointOf(string text)
     {
         var controls = GUI.Controls;
-        int i = controls.FindIndex(c => clickable.Contains(c.kind) && c.text?.Trim() == text.Trim());
-        if (i < 0) i = controls.FindIndex(c => clickable.Contains(c.kind) && c.text != null && c.text.Contains(text.Trim()));
+        string owner = null;
+        int at = text.LastIndexOf('@');
+        if (at > 0 && controls.Any(c => c.owner == text.Substring(at + 1).Trim())) { owner = text.Substring(at + 1).Trim(); text = text.Substring(0, at); }
+        Func<GuiControl, bool> mine = c => clickable.Contains(c.kind) && (owner == null || c.owner == owner);
+        int i = controls.FindIndex(c => mine(c) && c.text?.Trim() == text.Trim());
+        if (i < 0) i = controls.FindIndex(c => mine(c) && c.text != null && c.text.Contains(text.Trim()));
         if (i < 0) return null;
         var r = controls[i].rect;
         var before = controls.Take(i).Where(c => clickable.Contains(c.kind)).ToList();

@@ -103,7 +103,7 @@ public static partial class Scenes
         Add<realtag>(CommandLoop.ByPath("male/digestivo/Digestive_Liver_Geo"));
         var diafragma = Part("male/respiratorio/diafragma", "Untagged", false);
         Add<diafragma>(diafragma);
-        Add<material>(CommandLoop.ByPath("male/digestivo/Digestive_Tongue_Geo"), m => m.Certo2 = Mat("Certo2"));
+        Add<material>(Part("male/digestivo/dentes-protese", "Untagged", false), m => m.Certo2 = Mat("Certo2"));
         Add<visibilidade>(CommandLoop.ByPath("male/skeleton/Male_Skeletal_Sacrum_Geo001"));
         Add<lookat>(CommandLoop.ByPath("male/pele/palpebra"), l => l.target = cam.transform);
         Add<updateTags>(CommandLoop.ByPath("male/skeleton/Male_Skeletal_Femur_Left_Geo001"));

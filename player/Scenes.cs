@@ -56,7 +56,7 @@ public static partial class Scenes
     public static GameObject Part(string path, string tag, bool shown = true)
     {
         var go = Obj(path, tag);
-        go.AddComponent<MeshRenderer>().sharedMaterial = Mat(tag);
+        go.AddComponent<MeshRenderer>().sharedMaterial = Mat(tag.StartsWith("musc-") ? "mat" + tag.Substring(5, tag.Length - 6) : tag);
         go.renderer.enabled = shown;
         go.AddComponent<MeshCollider>();
         return go;

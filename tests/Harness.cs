@@ -33,4 +33,24 @@ public class Run
     public GuiControl Control(string text) => GUI.Controls.FirstOrDefault(c => c.text == text);
     public bool Shows(string text) => GUI.Controls.Any(c => c.text == text);
     public GameObject Part(string path) => CommandLoop.ByPath(path);
+
+    /// <summary>Renderer on/off, material, collider on/off.</summary>
+    public string State(string path)
+    {
+        var g = Part(path);
+        return $"{(g.renderer.enabled ? "on" : "off")} {g.renderer.sharedMaterial?.name} {(g.collider.enabled ? "on" : "off")}";
+    }
+
+    /// <summary>Clicks the button once a step, lets restores run, and checks each step's
+    /// "label | state of the part".</summary>
+    public void Steps(string button, string path, params string[] steps)
+    {
+        foreach (var step in steps)
+        {
+            Do("click " + button, "wait 0.2");
+            var label = step.Split(" | ")[0];
+            Assert.True(GUI.Controls.Any(c => c.text != null && c.text.StartsWith(label)), "no control " + label + " after clicking " + button);
+            Assert.Equal(step.Split(" | ")[1], State(path));
+        }
+    }
 }
