@@ -40,7 +40,6 @@ public class wRespiratorio
             botaoCartilagens.search = 2;
             botaoOssos.search = 2;
             botaoReprodutor.search = 2;
-            botaoRespiratorio.search = 2;
             botaoNervoso.search = 2;
             botaoCirculacao.search = 2;
             botaoDigestivo.search = 2;
