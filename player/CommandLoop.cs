@@ -110,16 +110,17 @@ public class CommandLoop
 
     static readonly string[] clickable = { "Button", "RepeatButton", "TextField", "TextArea", "Slider", "Cell" };
 
-    /// <summary>Finds the control by its text (exact, else the first holding it) and picks a point
+    /// <summary>Finds the control by its text (exact, a text field last, else the first holding it) and picks a point
     /// of it that no clickable control drawn before it covers.</summary>
     public static Vector2? PointOf(string text)
     {
         var controls = GUI.Controls;
         string owner = null;
         int at = text.LastIndexOf('@');
-        if (at > 0 && controls.Any(c => c.owner == text.Substring(at + 1).Trim())) { owner = text.Substring(at + 1).Trim(); text = text.Substring(0, at); }
+        if (at >= 0 && controls.Any(c => c.owner == text.Substring(at + 1).Trim())) { owner = text.Substring(at + 1).Trim(); text = text.Substring(0, at); }
         Func<GuiControl, bool> mine = c => clickable.Contains(c.kind) && (owner == null || c.owner == owner);
-        int i = controls.FindIndex(c => mine(c) && c.text?.Trim() == text.Trim());
+        int i = controls.FindIndex(c => mine(c) && !c.kind.StartsWith("Text") && c.text?.Trim() == text.Trim());
+        if (i < 0) i = controls.FindIndex(c => mine(c) && c.text?.Trim() == text.Trim());
         if (i < 0) i = controls.FindIndex(c => mine(c) && c.text != null && c.text.Contains(text.Trim()));
         if (i < 0) return null;
         var r = controls[i].rect;

@@ -84,10 +84,12 @@ public static partial class Scenes
         plano.collider.enabled = false;
         Add<searchTrava>(plano, s => s.plano = plano);
 
-        foreach (var p in CorpoParts)
+        for (int i = 0; i < CorpoParts.Length; i++)
         {
+            var p = CorpoParts[i];
             bool shown = shownAtStart.Contains(p[0]);
             var part = Part(p[1], p[0], shown);
+            part.transform.position = new Vector3(i % 5 - 2, i / 5 * 0.5f - 2, 0);
             part.collider.enabled = shown;
             if (p[0] == "osso") Add<BoneHighlighter>(part, b => { b.textbr = p[2]; b.textus = p[3]; b.textsp = p[2]; b.legendadetalhe = "vazio"; });
             else if (p[0].StartsWith("musc-"))
@@ -122,7 +124,7 @@ public static partial class Scenes
         Add<botaoCartilagens>(ui);
         Add<botaoCirculacao>(ui);
         Add<botaoDigestivo>(ui);
-        Add<botaoLinfatico>(ui);
+        Add<botaoLinfatico>(ui, b => { b.rotuloen = "Lymphatic"; b.rotulosp = "Linfático"; });
         Add<botaoNervoso>(ui);
         Add<botaoReprodutor>(ui, b => { b.rotulobr = "Reprodutor"; b.rotuloen = "Reproductive"; });
         Add<botaoRespiratorio>(ui);
@@ -138,6 +140,7 @@ public static partial class Scenes
         Add<demoinfo>(ui);
         Add<botaoRemoveTudo>(ui);
         Add<botaoHelpCreditos>(ui);
+        Add<botaoHighpoly2>(ui);
         Add<botaoMaleFemale>(ui, b =>
         {
             var f = typeof(botaoMaleFemale);
@@ -149,12 +152,11 @@ public static partial class Scenes
         Add<textHint>(ui);
         Add<onScreenControl>(ui, o => { o.target = pivot; o.velomovi = 0.01f; });
         Add<mysearchV2>(ui, SearchTables);
-        Add<searchV2>(ui);
+        Add<searchV2>(ui, s => s.targetTemp = Part("alvo-padrao", "Untagged", false));
         Add<updateDB>(ui);
         Add<PanToggle>(ui);
         Add<display>(ui);
         Add<ExtendableDemoOverlay>(ui, e => e.mytime = 1);
-        Add<botaoHighpoly2>(ui, b => { b.rotulobr = "qualidade"; b.rotuloen = "quality"; });
         var fps = Obj("framerate");
         fps.AddComponent<GUIText>();
         Add<framerate>(fps);

@@ -66,11 +66,11 @@ public static partial class Scenes
         Add<AnimationSpeed>(animated, a => { a.statename = "inicio_imported"; a.speed = 0.5f; });
 
         var ui = Obj("interface");
+        Add<hiperlink>(ui);
         Add<botaoCranio>(ui, b => b.rotulosp = "Huesos");
         Add<onScreenControl>(ui, o => { o.target = pivot; o.velomovi = 0.01f; });
         Add<botaoCorpo>(ui);
         Add<botaoHome>(ui);
-        Add<hiperlink>(ui);
         Add<isolarossos2>(ui);
         Add<legendav2>(ui);
         Add<mysearchV2>(ui, SearchTables);
@@ -93,7 +93,7 @@ public static partial class Scenes
         Add<buttonload>(ui);
         Add<buttonloadmusc>(ui);
         Add<buttonloadtotal>(ui);
-        Add<HighpolyFramerateButton>(ui, b => { b.rotulobr = "qualidade"; b.rotuloen = "quality"; });
+        Add<HighpolyFramerateButton>(ui);
         var fps = Obj("framerate");
         fps.AddComponent<GUIText>();
         Add<framerate>(fps);

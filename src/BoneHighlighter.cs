@@ -18,7 +18,7 @@ public class BoneHighlighter : MonoBehaviour
 		Highlighter = (HighlightableObject)gameObject.AddComponent(typeof(HighlightableObject));
 	}
 	
-	public virtual void update()
+	public virtual void Update()
 	{
 		if (gameObject.tag == "select")
 		{

@@ -15,11 +15,11 @@ GUI.skin = myskin;
 if(botaoRemoveTudo.SubtitleToggleState == 0){
 	GUI.TextArea(new Rect( Input.mousePosition.x + 10,Screen.height - Input.mousePosition.y - 112, 210, 22 ),legenda2);
 	
-	 if(Application.loadedLevel == 1)  {
+	 if(Application.loadedLevel == 2)  {
 	  if(botaoSkybox.claro == 0) {GUI.color = Color.white;}
       if(botaoSkybox.claro == 1) {GUI.color = Color.black;}
 	  }
-	  if(Application.loadedLevel == 3)  {
+	  if(Application.loadedLevel == 4)  {
 	  if(botaoSkyboxCranio.claro == 0) {GUI.color = Color.white;}
       if(botaoSkyboxCranio.claro == 1) {GUI.color = Color.black;}
 	  }

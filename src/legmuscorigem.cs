@@ -22,7 +22,7 @@ public static int putrealtag;
 public int select;
 public int red;
 
-public void update () {
+public void Update () {
 if(gameObject.tag == "select"){renderer.material.color = new Color(1,0,1,1);}
 }
 
