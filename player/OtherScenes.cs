@@ -33,9 +33,11 @@ public static partial class Scenes
         Add<botaoSkyboxCranio>(cam, s => { s.@base = @base; s.ButtonText = s.day; });
         var textured = Mat("osso-textura");
         textured.mainTexture = new Texture2D("osso-textura");
-        foreach (var p in CranioParts)
+        for (int n = 0; n < CranioParts.Length; n++)
         {
+            var p = CranioParts[n];
             var part = Part(p[1], p[0]);
+            part.transform.position = new Vector3(n % 3 - 1, n / 3 - 1, 0);
             if (p[0] == "cranio")
             {
                 var details = new GameObject[4];
@@ -46,7 +48,7 @@ public static partial class Scenes
             else if (p[0] != "craniodentes")
             {
                 string detail = "detalhes-" + p[2];
-                Part(p[1] + "-detalhe", detail, false).transform.position = new Vector3(0, 100, 0);
+                Part(p[1] + "-detalhe", detail).transform.position = new Vector3(0, 100, 0);
                 part.renderer.sharedMaterial = textured;
                 Add<legendav3>(part, l => { l.textbr = p[2]; l.textus = p[2]; l.textsp = p[2]; l.legendadetalhe = detail; });
                 Add<BonePartSelector>(part, b => { b.sendtext = p[2]; b.legendadetalhe = detail; });

@@ -83,7 +83,7 @@ public class isolarossos2 : MonoBehaviour
 	public static int isolar;
 	
 	[NonSerialized]
-	public static object moverdetalhes;
+	public static object moverdetalhes = "vazio";
 	
 	public GameObject[] estados;
 	
