@@ -32,9 +32,10 @@ public class AlphabetTextureAndSound
     private GameObject currentGameObject;
     /// <summary>
     /// downloadSize comes from the audio column. The texture array is assumed to have the same
-    /// length; if it is shorter, indexing breaks.
+    /// length; if it is shorter, indexing breaks. Each address is downloaded in turn, then both
+    /// download flags are set.
     /// </summary>
-    public virtual void  Start (){
+    public virtual System.Collections.IEnumerator  Start (){
         columnWwwAudio = UniDDatabaseCs.GetColumnName(ddatabase, columnNumberOne);
         columnWwwTexture = UniDDatabaseCs.GetColumnName(ddatabase, columnNumberTwo);
         arrayOfTextures = null;
@@ -45,6 +46,24 @@ public class AlphabetTextureAndSound
         wwwAudio = new WWW[downloadSize];
         wwwTexture = new WWW[downloadSize];
         currentGameObject = gameObject;
+        textureRect = new Rect(10,200,128,128);
+        textureNumberRect = new Rect(150,200,100,25);
+        AudioClipNameRect = new Rect(150,230,250,25);
+        nextButtonRect = new Rect(150,260,100,30);
+        previousButtonRect = new Rect(260,260,100,30);
+        arrayOfTextures = new Texture2D[downloadSize];
+        arrayOfAudioClips = new AudioClip[downloadSize];
+        for(var i = 0; i < downloadSize; i++)
+        {
+            wwwTexture[i] = new WWW(arrayOfWwwTextureAddress[i]);
+            yield return wwwTexture[i];
+            arrayOfTextures[i] = wwwTexture[i].texture;
+            wwwAudio[i] = new WWW(arrayOfWwwAudioAddress[i]);
+            yield return wwwAudio[i];
+            arrayOfAudioClips[i] = wwwAudio[i].audioClip;
+        }
+        finishedTextureDownload = true;
+        finishedAudioClipDownload = true;
     }
     public virtual void  WwwSearchOperations (){
         if(searchOperation.ToString() == "All")
@@ -55,7 +74,7 @@ public class AlphabetTextureAndSound
     }
     public virtual void  OnGUI (){
         var dn = true;
-        // Nothing is drawn until both download flags are set to true elsewhere.
+        // Nothing is drawn until both download flags are set to true by Start.
         if(finishedTextureDownload == dn  &&  finishedAudioClipDownload == dn)
         {
             if(GUI.Button(nextButtonRect, "Next"))

@@ -61,14 +61,16 @@ public class EzTextUpdateJs
         editInProgress = false;
     }
     /// <summary>
-    /// With "Contains", only the first-name arrays are refilled and the last-name arrays keep their
-    /// previous contents. Other operations filter by intKeyInTable instead of by the pattern.
+    /// With "Contains", the first names holding the pattern narrow the table, and the last names
+    /// are read from the rows they left. Other operations filter by intKeyInTable instead of by the
+    /// pattern.
     /// </summary>
     public virtual void  AllSearchOperations (){
         if(searchOperation.ToString() == "Contains")
         {
             arrayOfGuiFirstName = UniDDatabaseCs.GetArrayOfTextInColumnByPattern(ddatabase, columnFirstName, searchOperation, stringPattern);
             arrayOfGuiFirstNameKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(ddatabase, columnFirstName, searchOperation, stringPattern);
+            arrayOfGuiLastName = UniDDatabaseCs.GetArrayOfTextInColumnByKey(ddatabase, columnLastName, OperationofType3.All, intKeyInTable);
         }
         else
         {
@@ -109,8 +111,7 @@ public class EzTextUpdateJs
             {
                 if(selectedCell < arrayOfGuiFirstName.Length)
                 {
-                    // Reads the last-name array at the first-name index. After a "Contains" search
-                    // that array may be stale, null or shorter.
+                    // Reads the last-name array at the first-name index: both come from the same rows.
                     print(arrayOfGuiLastName[selectedCell]);
                     editInProgress = false;
                     return;

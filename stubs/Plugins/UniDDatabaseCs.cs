@@ -41,7 +41,7 @@ public static class UniDDatabaseCs
     }
 
     /// <summary>The rows of the working set that the operation keeps, which become the working set;
-    /// null when none does.</summary>
+    /// null when none does (the working set is then empty until a reset).</summary>
     static List<string[]> Query(TextAsset asset, Enum operation, Func<string[], bool> contains, int lower, int upper)
     {
         var t = Load(asset);
@@ -58,10 +58,8 @@ public static class UniDDatabaseCs
             case "Between": keep = r => Key(r) >= lower && Key(r) <= upper; break;
             default: throw new ArgumentException("unknown operation " + operation);
         }
-        var found = t.working.Where(keep).ToList();
-        if (found.Count == 0) return null;
-        t.working = found;
-        return found;
+        t.working = t.working.Where(keep).ToList();
+        return t.working.Count == 0 ? null : t.working;
     }
 
     static string[] Texts(List<string[]> rows, int column) => rows?.Select(r => Cell(r, column)).ToArray();
