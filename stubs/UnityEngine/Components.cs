@@ -28,7 +28,6 @@ namespace UnityEngine
 
     public class Collider : Component { public bool enabled = true; }
     public class MeshCollider : Collider { }
-    public class BoxCollider : Collider { }
 
     public class Rigidbody : Component { public bool freezeRotation; }
 
@@ -46,7 +45,6 @@ namespace UnityEngine
             float z = Math.Abs(l.z) < 1e-5f ? 1e-5f : l.z;
             return new Vector3(0.5f + l.x / (z * t * aspect) / 2, 0.5f + l.y / (z * t) / 2, l.z);
         }
-        public Vector3 WorldToScreenPoint(Vector3 p) { var v = WorldToViewportPoint(p); return new Vector3(v.x * Screen.width, v.y * Screen.height, v.z); }
     }
 
     public class GUIText : Behaviour
@@ -100,8 +98,6 @@ namespace UnityEngine
             s.enabled = true; s.time = 0;
             return true;
         }
-        public bool Play() => states.Count > 0 && Play(states.Keys.First());
-        public void Stop() { foreach (var s in states.Values) s.enabled = false; }
 
         internal void Tick(float dt)
         {
@@ -123,7 +119,6 @@ namespace UnityEngine
         public AudioClip clip;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = clip != null; }
-        public void Stop() { isPlaying = false; }
     }
 
     public class Material : Object
@@ -140,38 +135,26 @@ namespace UnityEngine
 
     public class Texture : Object
     {
-        public int width = 1, height = 1;
         public Texture() { }
         public Texture(string name) { this.name = name; }
     }
     public class Texture2D : Texture
     {
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
         public Texture2D(string name) : base(name) { }
     }
-    public class Cubemap : Texture { }
-    public class Font : Object { }
-    public class Shader : Object { }
 
     public class TextAsset : Object
     {
         public string text;
         public TextAsset(string name, string text) { this.name = name; this.text = text; }
-        public byte[] bytes => System.Text.Encoding.UTF8.GetBytes(text ?? "");
         public override string ToString() => text;
     }
 
-    public class AssetBundle : Object
-    {
-        public Object mainAsset;
-        public Object Load(string n) => mainAsset;
-        public void Unload(bool all) { }
-    }
+    public class AssetBundle : Object { }
 
     public static class RenderSettings
     {
         public static Material skybox;
-        public static Color ambientLight = Color.gray;
     }
 
     /// <summary>Reads Resources/path.* under the project's Resources folder as a TextAsset.</summary>
@@ -185,15 +168,8 @@ namespace UnityEngine
             var file = Directory.GetFiles(dir, Path.GetFileName(path) + ".*").OrderBy(f => f).FirstOrDefault();
             return file == null ? null : new TextAsset(Path.GetFileName(path), File.ReadAllText(file));
         }
-        public static Object Load(string path, Type type) => Load(path);
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public class AddComponentMenu : Attribute { public AddComponentMenu(string menu) { } }
-    [AttributeUsage(AttributeTargets.Class)]
-    public class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public class SerializeField : Attribute { }
 }

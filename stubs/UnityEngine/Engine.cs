@@ -126,13 +126,6 @@ namespace UnityEngine
             routines.Add(r);
         }
 
-        internal static IEnumerator Delayed(MonoBehaviour b, string method, float delay)
-        {
-            float end = Time.time + delay;
-            while (Time.time < end) yield return null;
-            Call(b, method);
-        }
-
         static void RunCoroutines()
         {
             foreach (var r in routines.ToList())

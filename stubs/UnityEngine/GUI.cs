@@ -10,7 +10,7 @@ namespace UnityEngine
 
     public class GUISkin : Object
     {
-        public GUIStyle button = new GUIStyle(), label = new GUIStyle(), textField = new GUIStyle(), textArea = new GUIStyle(), box = new GUIStyle(), window = new GUIStyle();
+        public GUIStyle button = new GUIStyle(), label = new GUIStyle();
     }
 
     public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }

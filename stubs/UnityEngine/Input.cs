@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum KeyCode { None, Escape, Menu, Minus, Equals, LeftArrow, RightArrow, UpArrow, DownArrow }
+    public enum KeyCode { None, Menu }
 
     public static class Input
     {

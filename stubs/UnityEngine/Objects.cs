@@ -70,10 +70,6 @@ namespace UnityEngine
             foreach (var b in before.Except(after)) Engine.Call(b, "OnDisable");
             foreach (var b in after.Except(before)) Engine.Wake(b);
         }
-        public void SetActiveRecursively(bool value)
-        {
-            foreach (var t in transform.SelfAndDescendants()) t.gameObject.SetActive(value);
-        }
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(string className) => AddComponent(Engine.TypeByName(className));
@@ -91,11 +87,6 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
         public Component GetComponent(Type type) => type == null ? null : components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
         public Component GetComponent(string className) => GetComponent(Engine.TypeByName(className));
-        public T[] GetComponents<T>() where T : Component => components.Where(c => !c.destroyed).OfType<T>().ToArray();
-        public T[] GetComponentsInChildren<T>() where T : Component =>
-            transform.SelfAndDescendants().Where(t => t.gameObject.activeInHierarchy).SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
-
-        public bool CompareTag(string t) => tag == t;
 
         /// <summary>Calls the method on every behaviour of the object, with or without the argument.</summary>
         public void SendMessage(string method, object arg = null)
@@ -104,12 +95,6 @@ namespace UnityEngine
             foreach (var b in components.OfType<MonoBehaviour>().ToList())
                 received |= Engine.Invoke(b, method, arg, true);
             if (!received) Debug.Log("SendMessage " + method + " has no receiver!");
-        }
-        public void BroadcastMessage(string method, object arg = null)
-        {
-            foreach (var t in transform.SelfAndDescendants().ToList())
-                foreach (var b in t.gameObject.components.OfType<MonoBehaviour>().ToList())
-                    Engine.Invoke(b, method, arg, true);
         }
 
         public static GameObject Find(string path)
@@ -129,7 +114,6 @@ namespace UnityEngine
         }
         static string Tag(string tag) => tag ?? throw new ArgumentNullException(nameof(tag));
         public static GameObject FindWithTag(string tag) => Tag(tag) == null ? null : Engine.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-        public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
         public static GameObject[] FindGameObjectsWithTag(string tag) => Tag(tag) == null ? null : Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
     }
 
@@ -149,9 +133,7 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
         public Component GetComponent(Type t) => owner.GetComponent(t);
         public Component GetComponent(string n) => owner.GetComponent(n);
-        public T[] GetComponentsInChildren<T>() where T : Component => owner.GetComponentsInChildren<T>();
         public void SendMessage(string method, object arg = null) => owner.SendMessage(method, arg);
-        public bool CompareTag(string t) => owner.tag == t;
     }
 
     public class Behaviour : Component
@@ -173,13 +155,8 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal readonly List<IEnumerator> coroutines = new List<IEnumerator>();
-        public bool useGUILayout = true;
         public static void print(object message) => Debug.Log(message);
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
-        public Coroutine StartCoroutine(string method) => Engine.StartCoroutine(this, (IEnumerator)GetType().GetMethod(method).Invoke(this, null));
-        public void StopAllCoroutines() => coroutines.Clear();
-        public void Invoke(string method, float delay) => StartCoroutine(Engine.Delayed(this, method, delay));
     }
 
     public sealed class Coroutine { internal IEnumerator routine; }
@@ -205,9 +182,6 @@ namespace UnityEngine
             }
         }
         public Transform root => parentValue == null ? this : parentValue.root;
-        public int childCount => children.Count;
-        public Transform GetChild(int i) => children[i];
-        public Transform Find(string n) => children.FirstOrDefault(c => c.name == n);
         public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
         internal IEnumerable<Transform> SelfAndDescendants() => new[] { this }.Concat(children.SelectMany(c => c.SelfAndDescendants()));
 
@@ -222,10 +196,7 @@ namespace UnityEngine
             set => localRotation = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value;
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
         public Vector3 forward => rotation * Vector3.forward;
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
 
         public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(localScale, p);
         public Vector3 InverseTransformPoint(Vector3 p)
@@ -233,14 +204,10 @@ namespace UnityEngine
             var l = Quaternion.Inverse(rotation) * (p - position);
             return new Vector3(l.x / localScale.x, l.y / localScale.y, l.z / localScale.z);
         }
-        public Vector3 TransformDirection(Vector3 d) => rotation * d;
 
         /// <summary>Moves by v in the space of relativeTo (world space when it is null).</summary>
         public void Translate(Vector3 v, Transform relativeTo) => position += relativeTo == null ? v : relativeTo.rotation * v;
         public void Translate(Vector3 v) => position += rotation * v;
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
-        public void Rotate(Vector3 e) => localRotation = localRotation * Quaternion.Euler(e);
-        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
         public void LookAt(Transform target) => LookAt(target.position);
         public void LookAt(Vector3 point) { if ((point - position).magnitude > 1e-5f) rotation = Quaternion.LookRotation(point - position, Vector3.up); }
     }
