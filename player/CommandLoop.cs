@@ -142,7 +142,7 @@ public class CommandLoop
         return null;
     }
 
-    static string PathOf(GameObject g) => g.transform.parent == null ? g.name : PathOf(g.transform.parent.gameObject) + "/" + g.name;
+    public static string PathOf(GameObject g) => g.transform.parent == null ? g.name : PathOf(g.transform.parent.gameObject) + "/" + g.name;
 
     /// <summary>Any live object by its hierarchy path, active or not (the host names it).</summary>
     public static GameObject ByPath(string path) => Engine.Objects.FirstOrDefault(g => PathOf(g) == path.Trim('/'));

@@ -115,7 +115,7 @@ public static partial class Scenes
         var maleGroups = male.transform.Cast<Transform>().Select(t => t.gameObject).ToList();
         for (int i = maleGroups.Count; i < 16; i++) maleGroups.Add(Obj("male/grupo" + (i + 1)));
         var femaleGroups = Enumerable.Range(1, 7).Select(i => Obj("female/corpo" + i)).ToList();
-        foreach (var g in femaleGroups) { Part(PathOf(g) + "/pele", "Untagged"); g.SetActive(false); }
+        foreach (var g in femaleGroups) { Part(CommandLoop.PathOf(g) + "/pele", "Untagged"); g.SetActive(false); }
 
         var ui = Obj("interface");
         Add<botaoPele>(ui, b => { b.rotulobr = "Pele"; b.rotuloen = "Skin"; b.rotulosp = "Piel"; });
@@ -171,5 +171,4 @@ public static partial class Scenes
         s.columnNumberOne = 1;
     }
 
-    static string PathOf(GameObject g) => g.transform.parent == null ? g.name : PathOf(g.transform.parent.gameObject) + "/" + g.name;
 }

@@ -167,8 +167,7 @@ namespace UnityEngine
         public static void Frames(int n) { for (int i = 0; i < n && !QuitRequested; i++) Frame(); }
         public static void Seconds(float s) => Frames((int)Math.Ceiling(s / Time.deltaTime));
 
-        internal static void Log(string line) { log.Add(line); LogWritten?.Invoke(line); }
-        public static event Action<string> LogWritten;
+        internal static void Log(string line) => log.Add(line);
 
         /// <summary>What was logged since the last call.</summary>
         public static List<string> TakeLog() { var l = log.ToList(); log.Clear(); return l; }

@@ -54,12 +54,7 @@ namespace UnityEngine
             if (now != null) Send(now, "OnMouseOver");
             if (buttonDown[0] && now != null) { pressed = now; Send(now, "OnMouseDown"); }
             else if (button[0] && pressed != null) Send(pressed, "OnMouseDrag");
-            if (buttonUp[0] && pressed != null)
-            {
-                Send(pressed, "OnMouseUp");
-                if (pressed == now) Send(pressed, "OnMouseUpAsButton");
-                pressed = null;
-            }
+            if (buttonUp[0] && pressed != null) { Send(pressed, "OnMouseUp"); pressed = null; }
         }
         static void Send(GameObject go, string message)
         {
