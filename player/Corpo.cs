@@ -71,9 +71,7 @@ public static partial class Scenes
     public static void Corpo()
     {
         var cam = Camera();
-        var pivot = Obj("pivot");
-        Add<CubePan>(pivot, c => c.velomovi = 0.5f);
-        Add<MouseOrbitPanV2>(cam, m => { m.target = pivot.transform; m.velocidadeWhell = 40; });
+        var pivot = Pivot();
         var @base = Part("cenario/base", "Untagged");
         var planos01 = Part("cenario/planos01", "planos01", false);
         var planos02 = Part("cenario/planos02", "planos02", false);
@@ -126,7 +124,7 @@ public static partial class Scenes
         Add<botaoDigestivo>(ui);
         Add<botaoLinfatico>(ui, b => { b.rotuloen = "Lymphatic"; b.rotulosp = "Linfático"; });
         Add<botaoNervoso>(ui);
-        Add<botaoReprodutor>(ui, b => { b.rotulobr = "Reprodutor"; b.rotuloen = "Reproductive"; });
+        Add<botaoReprodutor>(ui);
         Add<botaoRespiratorio>(ui);
         Add<wMusculatura>(ui, w => { w.InterfaceObject = ui; w.rotulobr = "Músculos"; w.rotuloen = "Muscles"; });
         Add<wCirculacao>(ui);

@@ -50,8 +50,9 @@ public static partial class Scenes
                 string detail = "detalhes-" + p[2];
                 Part(p[1] + "-detalhe", detail).transform.position = new Vector3(0, 100, 0);
                 part.renderer.sharedMaterial = textured;
-                Add<legendav3>(part, l => { l.textbr = p[2]; l.textus = p[2]; l.textsp = p[2]; l.legendadetalhe = detail; });
-                Add<BonePartSelector>(part, b => { b.sendtext = p[2]; b.legendadetalhe = detail; });
+                // One click handler a bone: legendav3 and BonePartSelector take turns.
+                if (n % 2 == 0) Add<legendav3>(part, l => { l.textbr = p[2]; l.textus = p[2]; l.textsp = p[2]; l.legendadetalhe = detail; });
+                else Add<BonePartSelector>(part, b => { b.sendtext = p[2]; b.legendadetalhe = detail; });
                 Add<legendaOssos>(part, l => { l.textbr = p[2]; l.textus = p[2]; l.textsp = p[2]; l.legendadetalhe = detail; });
                 Add<mudartextura>(part);
             }
@@ -104,8 +105,9 @@ public static partial class Scenes
     public static void Testes()
     {
         Camera();
-        Obj("pivot");
+        Add<CubePan>(Obj("pivot"), c => c.velomovi = 0.5f);
         var biceps = Part("male-musculos/Arm_Muscles:Arm_Muscles/Arm_Muscles:Biceps_Brachii_Left", "musc-arm1");
+        biceps.transform.position = new Vector3(1.5f, 1, 0);
         var ui = Obj("interface");
         Add<EzTextUpdateJs>(ui, e => { e.columnNumberOne = 1; e.columnNumberTwo = 2; e.searchOperation = OperationofType3.Contains; });
         var alphabet = Obj("alfabeto");

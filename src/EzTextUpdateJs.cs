@@ -90,6 +90,7 @@ public class EzTextUpdateJs
             if(busca != stringPattern)
             {
                 stringPattern = busca;
+                selectedCell = -1;
                 UniDDatabaseCs.ResetDdatabaseToDefault(ddatabase);
                 AllSearchOperations();
             }

@@ -29,7 +29,7 @@ public class botaoDigestivo : MonoBehaviour
 	public string rotulosp;
 	public botaoDigestivo()
 	{
-		this.rotulobr = "Digest�rio";
+		this.rotulobr = "Digestório";
 		this.rotuloen = "Digestive";
 	}
 	static public int btndigestivo = 1;

@@ -12,7 +12,7 @@ public class botaoReprodutor : MonoBehaviour {
     public GameObject[] estados4;	
 	public Material xray;
 	public string rotulo;
-	public string rotulobr="Genital/Urin�rio";
+	public string rotulobr="Genital/Urinário";
 	public string rotuloen="Genital/Urinary";
 	public string rotulosp;
     public GUISkin myskin;

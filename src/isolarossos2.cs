@@ -36,7 +36,8 @@ public class isolarossos2 : MonoBehaviour
 			for (; i2 < detailCount; i2++)
 			{
 				oss = details[i2];
-				// Every object with the detail tag is stacked at the world origin.
+				// Every object with the detail tag is shown and stacked at the world origin.
+				oss.renderer.enabled = true;
 				oss.transform.position = new Vector3((float)0, (float)0, (float)0);
 			}
 			isolar = (int)1;
@@ -58,8 +59,7 @@ public class isolarossos2 : MonoBehaviour
 			for (; i2 < detailCount; i2++)
 			{
 				oss = details[i2];
-				// Details are hidden and parked at y = 100, and nothing here turns them visible
-				// again.
+				// Details are hidden and parked at y = 100 until the next isolation.
 				oss.renderer.enabled = false;
 				oss.transform.position = new Vector3((float)0, (float)100, (float)0);
 			}

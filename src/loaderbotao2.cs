@@ -78,6 +78,6 @@ public class loaderbotao2 : MonoBehaviour
 	
 	public loaderbotao2()
 	{
-		stringToEdit = "insira aqui seu n�mero de s�rie";
+		stringToEdit = "insira aqui seu número de série";
 	}
 }

@@ -15,8 +15,9 @@ public int beta;
  	yield return null;
 	Application.LoadLevel(1);    
     }
-// Launches 1 to 4 go to level 1; from the fifth launch on, level 3 is loaded.
-else if(beta>=4){
+// Launches 1 to 3 reach level 1; from the fourth launch on, level 3 is loaded (the fourth asks
+// for level 1 and then level 3 in the same frame).
+if(beta>=4){
 	Application.LoadLevel(3);  
 }
 }//finish start

@@ -65,6 +65,8 @@ public class CranioTests
         Assert.Equal("osso", run.Part(Frontal).tag);
         Assert.Equal("detalhes-esfenoide", isolarossos2.moverdetalhes);
         Assert.True(Vector3.Distance(run.Part("pivot").transform.position, run.Part(Sphenoid).transform.position) < 0.01f);
+        Assert.DoesNotContain("Exception", run.Do("hover " + Sphenoid, "press left", "release left", "hover none"));
+        Assert.Equal("alvo", run.Part(Sphenoid).tag);
 
         run.Do("hover " + Tooth);
         Assert.Equal("primeiro molar inferior", legendav2.legenda3);
@@ -89,6 +91,8 @@ public class CranioTests
         Assert.Equal(0, run.Part(Zygomatic).transform.position.z, 3);
         Assert.Equal("off", run.State(Sphenoid + "-detalhe").Split(' ')[0]);
         Assert.Equal("osso-textura", run.Part(Zygomatic).renderer.sharedMaterial.mainTexture.name);
+        run.Do("click - isolar", "wait 0.02");
+        Assert.Equal("on", run.State(Sphenoid + "-detalhe").Split(' ')[0]);
 
         run = new Run(Builds.Demo, 5);
         run.Do("click - isolar");

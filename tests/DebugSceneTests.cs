@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -29,7 +30,10 @@ public class DebugSceneTests
         run.Do("click @EzTextUpdateJs", "type ana");
         Assert.Equal(new[] { "Mariana", "Joana" }, GUI.Controls.Where(c => c.kind == "Cell").Select(c => c.text));
         Assert.Contains("log: Lima", run.Do("click Joana"));
-        Assert.Contains("log: sem registro", run.Do("erase 3", "type xyz"));
+        Assert.DoesNotContain("log: Souza", run.Do("erase 2"));
+        var noMatch = run.Do("erase 1", "type xyz");
+        Assert.Contains("log: sem registro", noMatch);
+        Assert.DoesNotContain("Exception", noMatch);
         Assert.DoesNotContain(GUI.Controls, c => c.kind == "Cell");
     }
 
@@ -52,14 +56,24 @@ public class DebugSceneTests
     }
 
     [Fact]
+    public void AlphabetShowsNoPictureForAMissingTexture()
+    {
+        var run = Testes();
+        File.Delete(Path.Combine(run.Data, "alfabeto", "b.png"));
+        run.Do("wait 0.2", "click Next");
+        Assert.True(run.Shows("AudioClip Name=b"));
+        Assert.Equal("", GUI.Controls.Single(c => c.kind == "Label" && c.rect.y == 200 && c.rect.x == 10).text);
+    }
+
+    [Fact]
     public void WindowsTestButtonTouchPartFollowLabelAndDisplay()
     {
         var run = Testes();
         Assert.Contains("log: ID 2", run.Do("click 160 110"));
         Assert.Contains("log: ID 1", run.Do("click 260 50"));
 
-        run.Do("click teste ", "wait 2.5");
         var biceps = run.Part("male-musculos/Arm_Muscles:Arm_Muscles/Arm_Muscles:Biceps_Brachii_Left");
+        run.Do("click teste ", "wait 2.5");
         Assert.Equal(new Color(0.3f, 0.9f, 1, 1), biceps.renderer.sharedMaterial.color);
         Assert.True(Vector3.Distance(run.Part("pivot").transform.position, biceps.transform.position) < 0.01f);
 

@@ -261,7 +261,7 @@ public class ModelTests
     }
 
     [Fact]
-    public void OriginsShowMarkersAndLegendav4MessagesAddAndRemoveLabels()
+    public void OriginsShowMarkersAndLegendav4MessagesMarkInMagentaAddAndRemoveLabels()
     {
         var run = Run.Corpo();
         run.Do("click >@wMusculatura", "click + origens/inserções");
@@ -272,6 +272,7 @@ public class ModelTests
         run.Do("wait 0.02");
         Assert.Equal("matselect2", biceps.renderer.sharedMaterial.name);
         Assert.Equal("select", biceps.tag);
+        Assert.Equal(Magenta, Colour(run, Biceps));
         Assert.True(run.Shows("versão demo sem legendas"));
         biceps.SendMessage("gizmo", 0);
         run.Do("wait 0.04");

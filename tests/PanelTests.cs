@@ -59,7 +59,7 @@ public class PanelTests
     }
 
     [Fact]
-    public void SkeletonPanelStepsBonesAndTeethSolosRemovesAndLoadsTheSkull()
+    public void SkeletonPanelStepsBonesAndTeethSolosRemovesAndCranioSoloLoadsTheBuyScreen()
     {
         var run = Open("wOssos");
         const string femur = "male/skeleton/Male_Skeletal_Femur_Left_Geo001";

@@ -9,14 +9,14 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void TrialReachesTheModelOnLaunchesOneToFourAndTheBuyScreenFromTheFifth()
+    public void TrialReachesTheModelOnLaunchesOneToThreeAndTheBuyScreenFromTheFourth()
     {
         var run = new Run(Builds.Demo, 0);
         for (int launch = 1; launch <= 5; launch++)
         {
             if (launch > 1) run.Loop.Start(Builds.Demo, 0);
             run.Do("wait 0.1");
-            if (launch <= 4)
+            if (launch <= 3)
             {
                 Assert.Equal(2, Application.loadedLevel);
                 Assert.True(run.Shows("versão demonstrativa: " + launch + " de 3 execuções"));

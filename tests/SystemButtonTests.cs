@@ -65,11 +65,11 @@ public class SystemButtonTests
     {
         var run = Run.Corpo();
         const string stomach = "male/digestivo/Digestive_Stomach_Geo", tongue = "male/digestivo/Digestive_Tongue_Geo";
-        run.Steps("Digest", stomach, "::: Digest | on mat on", "::: Digest | on mat on");
+        run.Steps("Digestório", stomach, "::: Digestório | on mat on", "::: Digestório | on mat on");
         run.Do("click Pele@botaoPele");
-        run.Steps("Digest", stomach, ":: Digest | on xray off");
+        run.Steps("Digestório", stomach, ":: Digestório | on xray off");
         Assert.Equal("on lingua on", run.State(tongue));
-        run.Steps("Digest", tongue, " : Digest | on xray off", "   Digest | off xray off");
+        run.Steps("Digestório", tongue, " : Digestório | on xray off", "   Digestório | off xray off");
     }
 
     [Fact]
@@ -98,8 +98,8 @@ public class SystemButtonTests
         var run = Run.Corpo();
         const string prostate = "male/urogenital/Male_Reproductive_Prostate_Geo", testis = "male/urogenital/Male_Reproductive_Testis_Geo_Left";
         run.Do("click Pele@botaoPele");
-        run.Steps("Reprodutor", prostate, " :::  Reprodutor | on ReproductiveMaterial on", ":: Reprodutor | on xray off");
-        run.Steps("Reprodutor", testis, " : Reprodutor | on xray off", "   Reprodutor | off xray off");
+        run.Steps("Genital/Urinário", prostate, " :::  Genital/Urinário | on ReproductiveMaterial on", ":: Genital/Urinário | on xray off");
+        run.Steps("Genital/Urinário", testis, " : Genital/Urinário | on xray off", "   Genital/Urinário | off xray off");
     }
 
     [Fact]

@@ -261,7 +261,7 @@ namespace UnityEngine
         public byte[] bytes { get { Wait(); return error == null && task.IsCompletedSuccessfully ? task.Result : new byte[0]; } }
         public string text => System.Text.Encoding.UTF8.GetString(bytes);
         string FileName => Path.GetFileNameWithoutExtension(new Uri(url).LocalPath);
-        public Texture2D texture => new Texture2D(FileName);
-        public AudioClip audioClip => new AudioClip { name = FileName };
+        public Texture2D texture => bytes.Length > 0 ? new Texture2D(FileName) : null;
+        public AudioClip audioClip => bytes.Length > 0 ? new AudioClip { name = FileName } : null;
     }
 }
