@@ -1,5 +1,3 @@
-using UnityEngine;
-
 /// <summary>
 /// Texts shared by the scripts: the wait notice drawn while a coroutine restores parts.
 /// </summary>

@@ -40,7 +40,7 @@ public class CranioTests
     {
         var run = Cranio();
         run.Do("click <>", "wait 1.5");
-        Assert.True(run.Part("cranio-high-v2").animation.IsPlaying("inicio_imported"));
+        Assert.True(run.Part("cranio-high-v2").animation["inicio_imported"].enabled);
         Assert.Equal("on cranio off", run.State(Parietal));
         Assert.Equal("off", run.State("cranio-high-v2/maxilla/1 sup molar").Split(' ')[2]);
         run.Do("wait 0.6");
@@ -64,7 +64,7 @@ public class CranioTests
         Assert.Equal("alvo", run.Part(Sphenoid).tag);
         Assert.Equal("osso", run.Part(Frontal).tag);
         Assert.Equal("detalhes-esfenoide", isolarossos2.moverdetalhes);
-        Assert.True(Vector3.Distance(run.Part("pivot").transform.position, run.Part(Sphenoid).transform.position) < 0.01f);
+        Assert.True((run.Part("pivot").transform.position - run.Part(Sphenoid).transform.position).magnitude < 0.01f);
         Assert.DoesNotContain("Exception", run.Do("hover " + Sphenoid, "press left", "release left", "hover none"));
         Assert.Equal("alvo", run.Part(Sphenoid).tag);
 
@@ -111,6 +111,6 @@ public class CranioTests
         Assert.Equal("select", run.Part(Zygomatic).tag);
         Assert.Equal(new Color(1, 0, 1, 1), run.Part(Zygomatic).renderer.sharedMaterial.color);
         Assert.Equal("on xray off", run.State(Parietal));
-        Assert.True(Vector3.Distance(run.Part("pivot").transform.position, run.Part(Zygomatic).transform.position) < 0.01f);
+        Assert.True((run.Part("pivot").transform.position - run.Part(Zygomatic).transform.position).magnitude < 0.01f);
     }
 }

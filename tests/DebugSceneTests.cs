@@ -75,7 +75,7 @@ public class DebugSceneTests
         var biceps = run.Part("male-musculos/Arm_Muscles:Arm_Muscles/Arm_Muscles:Biceps_Brachii_Left");
         run.Do("click teste ", "wait 2.5");
         Assert.Equal(new Color(0.3f, 0.9f, 1, 1), biceps.renderer.sharedMaterial.color);
-        Assert.True(Vector3.Distance(run.Part("pivot").transform.position, biceps.transform.position) < 0.01f);
+        Assert.True((run.Part("pivot").transform.position - biceps.transform.position).magnitude < 0.01f);
 
         run.Do("move 400 400", "hover teste");
         Assert.Equal(new Color(0, 0, 0, 0), run.Part("teste").renderer.sharedMaterial.color);
@@ -105,7 +105,7 @@ public class DebugSceneTests
         run.Do("wait 0.04");
         var lid = run.Part("male/pele/palpebra").transform;
         var toCamera = (run.Part("Main Camera").transform.position - lid.position).normalized;
-        Assert.True(Vector3.Distance(lid.forward, toCamera) < 0.01f);
+        Assert.True((lid.rotation * Vector3.forward - toCamera).magnitude < 0.01f);
         var diaphragm = run.Part("male/respiratorio/diafragma").renderer.sharedMaterial;
         Assert.Equal("Certo", diaphragm.mainTexture.name);
         Assert.Equal("normal", diaphragm.GetTexture("_BumpMap").name);

@@ -29,7 +29,7 @@ public class ModelTests
         Assert.Equal("on figado on", run.State(Liver));
         Assert.Equal(Magenta, Colour(run, Liver));
         Assert.Equal("xray", run.Part(Skin).renderer.sharedMaterial.name);
-        Assert.True(Vector3.Distance(run.Part("pivot").transform.position, liver.transform.position) < 0.01f);
+        Assert.True((run.Part("pivot").transform.position - liver.transform.position).magnitude < 0.01f);
         Assert.True(MouseOrbitPanV2.distance < 1.5f);
         Assert.Equal("", mysearchV2.anatomySearchTerm);
 
@@ -113,7 +113,7 @@ public class ModelTests
         run.Do("hover " + Femur, "press left", "release left", "wait 0.1");
         Assert.Equal(Vector3.zero, run.Part("pivot").transform.position);
         run.Do("press left", "release left", "hover none", "wait 2.5");
-        Assert.True(Vector3.Distance(run.Part("pivot").transform.position, run.Part(Femur).transform.position) < 0.01f);
+        Assert.True((run.Part("pivot").transform.position - run.Part(Femur).transform.position).magnitude < 0.01f);
     }
 
     [Fact]

@@ -51,7 +51,6 @@ namespace UnityEngine
     {
         public string text = "";
         public Vector2 pixelOffset;
-        public Material material = new Material("Font Material");
     }
 
     public class AnimationEvent
@@ -82,8 +81,6 @@ namespace UnityEngine
     {
         internal readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
         public AnimationState this[string n] => states.TryGetValue(n, out var s) ? s : null;
-        public bool isPlaying => states.Values.Any(s => s.enabled);
-        public bool IsPlaying(string n) => this[n]?.enabled == true;
 
         public void AddClip(AnimationClip clip, string n)
         {
@@ -135,7 +132,6 @@ namespace UnityEngine
 
     public class Texture : Object
     {
-        public Texture() { }
         public Texture(string name) { this.name = name; }
     }
     public class Texture2D : Texture

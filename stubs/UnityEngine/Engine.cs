@@ -257,7 +257,6 @@ namespace UnityEngine
             catch (Exception ex) { error = (ex.InnerException ?? ex).Message; }
         }
 
-        public bool isDone => task.IsCompleted;
         public byte[] bytes { get { Wait(); return error == null && task.IsCompletedSuccessfully ? task.Result : new byte[0]; } }
         public string text => System.Text.Encoding.UTF8.GetString(bytes);
         string FileName => Path.GetFileNameWithoutExtension(new Uri(url).LocalPath);

@@ -10,7 +10,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        static readonly HashSet<string> held = new HashSet<string>(), down = new HashSet<string>(), up = new HashSet<string>();
+        static readonly HashSet<string> held = new HashSet<string>(), up = new HashSet<string>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         static readonly bool[] button = new bool[3], buttonDown = new bool[3], buttonUp = new bool[3];
         /// <summary>The pointer in GUI coordinates (y down from the top).</summary>
@@ -22,7 +22,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            held.Clear(); down.Clear(); up.Clear(); axes.Clear();
+            held.Clear(); up.Clear(); axes.Clear();
             for (int i = 0; i < 3; i++) button[i] = buttonDown[i] = buttonUp[i] = false;
             pointer = Vector2.zero; typed = ""; click = false; hovered = pressed = named = null;
         }
@@ -32,14 +32,14 @@ namespace UnityEngine
         public static void MoveMouse(float x, float y) => pointer = new Vector2(x, y);
         public static void Press(int b) { if (!button[b]) { button[b] = buttonDown[b] = true; if (b == 0) click = true; } }
         public static void Release(int b) { if (button[b]) { button[b] = false; buttonUp[b] = true; } }
-        public static void KeyDown(string key) { if (held.Add(key)) down.Add(key); }
+        public static void KeyDown(string key) => held.Add(key);
         public static void KeyUp(string key) { if (held.Remove(key)) up.Add(key); }
         public static void SetAxis(string axis, float value) => axes[axis] = value;
         public static void Type(string text) => typed += text;
 
         internal static void EndFrame()
         {
-            down.Clear(); up.Clear(); axes.Clear(); typed = ""; click = false;
+            up.Clear(); axes.Clear(); typed = ""; click = false;
             for (int i = 0; i < 3; i++) buttonDown[i] = buttonUp[i] = false;
         }
 
@@ -64,10 +64,6 @@ namespace UnityEngine
 
         static string Name(KeyCode k) => k.ToString().ToLower();
         public static bool GetKey(string key) => held.Contains(key);
-        public static bool GetKey(KeyCode key) => held.Contains(Name(key));
-        public static bool GetKeyDown(string key) => down.Contains(key);
-        public static bool GetKeyDown(KeyCode key) => down.Contains(Name(key));
-        public static bool GetKeyUp(string key) => up.Contains(key);
         public static bool GetKeyUp(KeyCode key) => up.Contains(Name(key));
         public static bool GetMouseButton(int b) => button[b];
         public static bool GetMouseButtonDown(int b) => buttonDown[b];

@@ -39,7 +39,6 @@ namespace UnityEngine
         internal bool keepOnLoad;
         internal readonly List<Component> components = new List<Component>();
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -57,9 +56,7 @@ namespace UnityEngine
         public AudioSource audio => GetComponent<AudioSource>();
         public GUIText guiText => GetComponent<GUIText>();
 
-        public bool activeSelf => activeSelfValue;
         public bool activeInHierarchy => !destroyed && activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-        public bool active { get => activeInHierarchy; set => SetActive(value); }
 
         public void SetActive(bool value)
         {
@@ -196,7 +193,6 @@ namespace UnityEngine
             set => localRotation = parentValue == null ? value : Quaternion.Inverse(parentValue.rotation) * value;
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-        public Vector3 forward => rotation * Vector3.forward;
 
         public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(localScale, p);
         public Vector3 InverseTransformPoint(Vector3 p)
