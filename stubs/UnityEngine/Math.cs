@@ -72,7 +72,7 @@ namespace UnityEngine
 
         public static Quaternion LookRotation(Vector3 forward, Vector3 up)
         {
-            var f = forward.normalized; var r = Vector3.Cross(up, f).normalized; var u = Vector3.Cross(f, r);
+            var f = forward.normalized;
             float yaw = (float)Math.Atan2(f.x, f.z) * Mathf.Rad2Deg;
             float pitch = (float)Math.Asin(Mathf.Clamp(-f.y, -1, 1)) * Mathf.Rad2Deg;
             return Euler(pitch, yaw, 0);

@@ -109,9 +109,12 @@ namespace UnityEngine
             }
             return null;
         }
-        static string Tag(string tag) => tag ?? throw new ArgumentNullException(nameof(tag));
-        public static GameObject FindWithTag(string tag) => Tag(tag) == null ? null : Engine.Live().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-        public static GameObject[] FindGameObjectsWithTag(string tag) => Tag(tag) == null ? null : Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+        public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+        {
+            if (tag == null) throw new ArgumentNullException(nameof(tag));
+            return Engine.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+        }
     }
 
     public class Component : Object
