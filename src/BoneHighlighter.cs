@@ -100,7 +100,7 @@ public class BoneHighlighter : MonoBehaviour
 			Debug.Log("1up");
 		}
 		// The mark colour is set last so it wins over the hover colour set earlier in this frame.
-		if ((object)gameObject.tag != "select")
+		if (gameObject.tag != "select")
 		{
 			renderer.material.color = new Color((float)0.3, (float)0.9, (float)1, (float)1);
 		}
@@ -112,7 +112,7 @@ public class BoneHighlighter : MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		if ((object)gameObject.tag != "select")
+		if (gameObject.tag != "select")
 		{
 			renderer.material.color = new Color((float)0.3, (float)0.9, (float)1, (float)1);
 		}
@@ -149,7 +149,7 @@ public class BoneHighlighter : MonoBehaviour
 		{
 			legendav2.legenda2 = textsp;
 		}
-		if ((object)gameObject.tag != "select")
+		if (gameObject.tag != "select")
 		{
 			renderer.material.color = new Color((float)0.3, (float)0.9, (float)1, (float)1);
 		}
@@ -163,7 +163,7 @@ public class BoneHighlighter : MonoBehaviour
 	{
 		// This release time is the reference point for the double-click test in OnMouseDown.
 		clickTime = Time.time;
-		if ((object)gameObject.tag != "select")
+		if (gameObject.tag != "select")
 		{
 			renderer.material.color = (Color)realmaterial;
 		}

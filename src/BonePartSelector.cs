@@ -33,10 +33,10 @@ public class BonePartSelector
         if(select == 1){
             CubePan.movimento = 1;
             CubePan.alvo = gameObject;
-            // Moves the "alvo" tag from the previous target to this object. If no object is tagged
-            // "alvo", limpatag is null and this throws.
+            // Moves the "alvo" tag from the previous target, if any, to this object.
             limpatag = GameObject.FindWithTag("alvo");
-            limpatag.gameObject.tag = "osso";
+            if(limpatag != null)
+                limpatag.gameObject.tag = "osso";
             isolarossos2.moverdetalhes = legendadetalhe;
             gameObject.tag = "alvo";
             print(gameObject.tag);

@@ -82,7 +82,7 @@ public class MouseOrbitPanV2 : MonoBehaviour
         distance = Mathf.Clamp(distance - Input.GetAxis((string) "Mouse ScrollWheel") * ((float) velocidadeWhell) * distance * Time.deltaTime, this.distanceMin, (float) this.distanceMax);
         x += distance * 0;
         Quaternion a = Quaternion.Euler(y, x, (float) 0);
-        Vector3 z = ((Vector3) (((Vector3) (a * new Vector3(((float) 0), ((float) 0), ((float) - distance)))) + target.position));
+        Vector3 z = ((Vector3) (((Vector3) (a * new Vector3(((float) 0), ((float) 0), ((float) - distance)))) + (this.target != null ? target.position : Vector3.zero)));
         if (this.target != null)
         {
             if (PanToggle.ActiveState == "0")

@@ -13,10 +13,15 @@ public class isolarossos2 : MonoBehaviour
 {
 	public virtual void OnGUI()
 	{
-		estados = GameObject.FindGameObjectsWithTag("osso");
-		// moverdetalhes holds the tag set by the last clicked bone, "vazio" by default. An
-		// undefined tag makes this search throw.
-		detalhes = GameObject.FindGameObjectsWithTag((string)(moverdetalhes is string ? moverdetalhes : Boo.Lang.Runtime.RuntimeServices.Coerce(moverdetalhes, typeof(string))));
+		// While isolated, the bones and details gathered at isolation stay, so "+ isolar" puts
+		// back those even if another bone has been clicked since.
+		if (isolar == 0)
+		{
+			estados = GameObject.FindGameObjectsWithTag("osso");
+			// moverdetalhes holds the tag set by the last clicked bone, "vazio" by default. An
+			// undefined tag makes this search throw.
+			detalhes = GameObject.FindGameObjectsWithTag((string)(moverdetalhes is string ? moverdetalhes : Boo.Lang.Runtime.RuntimeServices.Coerce(moverdetalhes, typeof(string))));
+		}
 		if (isolar == 0 && GUI.Button(new Rect((float)10, (float)60, (float)110, (float)50), "- isolar"))
 		{
 			GameObject oss;

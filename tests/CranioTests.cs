@@ -4,7 +4,8 @@ using Xunit;
 public class CranioTests
 {
     const string Parietal = "cranio-high-v2/osso parietal", Sphenoid = "cranio-high-v2/grupo-cranio/esfenoide",
-        Frontal = "cranio-high-v2/grupo-cranio/osso-frontal", Zygomatic = "cranio-high-v2/grupo-cranio/zigomatico", Tooth = "cranio-high-v2/grupo-cranio/mandibula/1 inf molar";
+        Frontal = "cranio-high-v2/grupo-cranio/osso-frontal", Zygomatic = "cranio-high-v2/grupo-cranio/zigomatico", Tooth = "cranio-high-v2/grupo-cranio/mandibula/1 inf molar",
+        Temporal = "cranio-high-v2/grupo-cranio/osso-temporal";
 
     static Run Cranio() => new Run(Builds.Demo, 4);
 
@@ -55,6 +56,8 @@ public class CranioTests
     public void BoneCaptionsAndDoubleClickFocusMoveTheAlvoTag()
     {
         var run = Cranio();
+        run.Do("hover " + Frontal, "press left", "release left", "hover none");
+        Assert.Empty(GameObject.FindGameObjectsWithTag("alvo"));
         run.Do("move 400 300", "hover " + Sphenoid, "press left");
         Assert.Equal(Color.red, run.Part(Sphenoid).renderer.sharedMaterial.color);
         Assert.Equal("esfenoide", legendav2.legenda2);
@@ -93,6 +96,10 @@ public class CranioTests
         Assert.Equal("osso-textura", run.Part(Zygomatic).renderer.sharedMaterial.mainTexture.name);
         run.Do("click - isolar", "wait 0.02");
         Assert.Equal("on", run.State(Sphenoid + "-detalhe").Split(' ')[0]);
+        run.Do("move 400 300", "hover " + Temporal, "press left", "release left", "press left", "release left", "hover none", "click + isolar", "wait 0.02");
+        Assert.Equal(0, run.Part(Temporal).transform.position.z, 3);
+        Assert.Equal(0, run.Part(Sphenoid).transform.position.z, 3);
+        Assert.Equal(Vector3.up * 100, run.Part(Sphenoid + "-detalhe").transform.position);
 
         run = new Run(Builds.Demo, 5);
         run.Do("click - isolar");

@@ -140,6 +140,10 @@ public class ModelTests
         run.Do("click rotate0", "wait 1");
         Assert.Equal(23f, MouseOrbitPanV2.x, 1);
         Assert.True(run.Shows("rotate1"));
+        var distance = MouseOrbitPanV2.distance;
+        run.Part("Main Camera").GetComponent<MouseOrbitPanV2>().target = null;
+        Assert.DoesNotContain("Exception", run.Do("key - 10"));
+        Assert.True(MouseOrbitPanV2.distance > distance);
     }
 
     [Fact]
