@@ -64,6 +64,13 @@ public static partial class Scenes
         new[] { "traqueia", "male/respiratorio/Respiratoy_Trachea_Geo", "traqueia", "trachea" },
         new[] { "laringe", "male/digestivo/laringe", "laringe", "larynx" },
         new[] { "laringe2", "male/respiratorio/Respiratoy_Epiglotis_Geo", "epiglote", "epiglottis" },
+        new[] { "musc-arm3", "male/muscles/Arm_Muscles/Adductor_Pollicis_Muscle_Left", "m. adutor do polegar", "adductor pollicis" },
+        new[] { "musc-head4", "male/muscles/Head_Muscles/reto anterior da cabeca", "m. reto anterior da cabeça", "rectus capitis anterior" },
+        new[] { "dentes", "male/cranio/objTooth_B_VIII", "pre-molar I inferior", "first lower premolar" },
+        new[] { "osso", "male/cranio/objLacrimal_bone_L", "osso lacrimal", "lacrimal bone" },
+        new[] { "cartilagem02", "male/cartilagens/cartilagem-pe", "capsula articular (pe)", "foot joint capsule" },
+        new[] { "lacrimal", "male/auditivo-lacrimal/estribo", "estribo", "stapes" },
+        new[] { "cerebro", "male/nervoso/BRAIN_Putamen", "putamen", "putamen" },
     };
 
     static readonly string[] shownAtStart = { "pele", "cabelo", "olho-pele", "linfa-vasos", "linfa-nodes", "timo", "lacrimal" };

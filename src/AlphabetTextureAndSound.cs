@@ -9,10 +9,10 @@ public class AlphabetTextureAndSound
     public TextAsset ddatabase;
     public int columnNumberOne;
     public string columnWwwAudio;
-    public string[] arrayOfWwwAudioAddress = null;
+    public string[] arrayOfWwwAudioAddress = new string[0];
     public int columnNumberTwo;
     public string columnWwwTexture;
-    public string[] arrayOfWwwTextureAddress = null;
+    public string[] arrayOfWwwTextureAddress = new string[0];
     public TypeOfOperation searchOperation;
     public WWW[] wwwAudio;
     public WWW[] wwwTexture;
@@ -41,7 +41,8 @@ public class AlphabetTextureAndSound
         arrayOfTextures = null;
         arrayOfAudioClips = null;
         WwwSearchOperations();
-        // If searchOperation is not "All", the address array stays null and this line throws.
+        // If searchOperation is not "All", the address arrays keep what they held, empty unless set
+        // in the inspector.
         var downloadSize = arrayOfWwwAudioAddress.Length;
         wwwAudio = new WWW[downloadSize];
         wwwTexture = new WWW[downloadSize];

@@ -104,8 +104,10 @@ public class EzTextUpdateJs
             }
             GUILayout.BeginArea(gridRect);
             scrollPosition = GUILayout.BeginScrollView(scrollPosition, GUILayout.Width(120), GUILayout.Height(150));
-            // The grid shows one column. selectedCell -1 means nothing is selected.
-            selectedCell = GUILayout.SelectionGrid(selectedCell, arrayOfGuiFirstName, 1);
+            // The grid shows one column, and nothing when no name matched. selectedCell -1 means
+            // nothing is selected.
+            if(arrayOfGuiFirstName != null)
+                selectedCell = GUILayout.SelectionGrid(selectedCell, arrayOfGuiFirstName, 1);
             GUILayout.EndScrollView();
             GUILayout.EndArea();
             if(selectedCell >= 0 && !editInProgress)

@@ -95,11 +95,11 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "m. adutor do polegar")
 				{
-					target2 = "male/muscles/Arm_Muscles/Abductor_Pollicis_Longus_Muscle_Left";
+					target2 = "male/muscles/Arm_Muscles/Adductor_Pollicis_Muscle_Left";
 				}
 				if(target1 == "m. braquial")
 				{
-					target2 = "male/muscles/Arm_Muscles/Biceps_Brachii_Left";
+					target2 = "male/muscles/Arm_Muscles/Brachialis_Muscle_Left";
 				}
 				if(target1 == "m. biceps braquial")
 				{
@@ -445,7 +445,7 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "m. reto anterior da cabeça")
 				{
-					target2 = "male/muscles/Head_Muscles/M. Obliquo superior";
+					target2 = "male/muscles/Head_Muscles/reto anterior da cabeca";
 				}
 				if(target1 == "m. adutor do dedo minimo")
 				{
@@ -612,7 +612,7 @@ public class searchV2 : MonoBehaviour
 					target2 = "male/muscles/Leg_Muscles/Vastus_Medialis_Muscle_Left";
 				}
 				// This entry assigns a path that does not exist in the hierarchy shown by the
-				// other entries.
+				// other entries, so the request ends with nothing selected.
 				if(target1 == "Musculatura do Torso")
 				{
 					target2 = "XXX";
@@ -1245,7 +1245,7 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "osso lacrimal")
 				{
-					target2 = "male/musc/cranio/objLacrimal_bone_L";
+					target2 = "male/cranio/objLacrimal_bone_L";
 				}
 				if(target1 == "etmoide")
 				{
@@ -1297,7 +1297,7 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "pre-molar I inferior")
 				{
-					target2 = "male/cranio/objTooth_B_VI";
+					target2 = "male/cranio/objTooth_B_VIII";
 				}
 				if(target1 == "pre-molar II inferior")
 				{
@@ -1545,7 +1545,7 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "capsula articular (pe)")
 				{
-					target2 = "male/cartilagens//cartilagem-pe";
+					target2 = "male/cartilagens/cartilagem-pe";
 				}
 				if(target1 == "lig. inguinal")
 				{
@@ -1724,9 +1724,7 @@ public class searchV2 : MonoBehaviour
 				{
 					target2 = "male/respiratorio/Respiratoy_Epiglotis_Inner_Geo";
 				}
-				// The key ends in a tab character, so only a term that also ends in a tab will
-				// match.
-				if(target1 == "pulmao\t")
+				if(target1 == "pulmao")
 				{
 					target2 = "male/respiratorio/Respiratoy_Lung_Geo_Left";
 				}
@@ -2080,7 +2078,7 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "a.posterior auricular")
 				{
-					target2 = "male/circulatorio/arterial/arteria occipital";
+					target2 = "male/circulatorio/arterial/arteria auricular posterior";
 				}
 				if(target1 == "a.superior temporal")
 				{
@@ -2146,7 +2144,7 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "a.tibial posterior")
 				{
-					target2 = "male/circulatorio/arterial/arteria tibial anterior";
+					target2 = "male/circulatorio/arterial/arteria tibial posterior";
 				}
 				if(target1 == "a.dorsais digitais")
 				{
@@ -3098,7 +3096,7 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "putamen")
 				{
-					target2 = "male/nervoso/BRAIN_Facial_colliculus";
+					target2 = "male/nervoso/BRAIN_Putamen";
 				}
 				if(target1 == "pedunculo cerebelar superior")
 				{
@@ -3154,7 +3152,7 @@ public class searchV2 : MonoBehaviour
 				}
 				if(target1 == "estribo")
 				{
-					target2 = "male/auditivo-lacrimalo/estribo";
+					target2 = "male/auditivo-lacrimal/estribo";
 				}
 				if(target1 == "martelo")
 				{
@@ -3469,9 +3467,18 @@ public class searchV2 : MonoBehaviour
 				}
 			}
 			// GameObject.Find treats "/" as a hierarchy separator and only finds active objects.
-			// The code after this line uses the result without a null check.
-			target = GameObject.Find(target2);
+			target = target2 != null ? GameObject.Find(target2) : null;
 			print(target);
+			// A term with no entry, or a part that is missing or inactive (a male part while the
+			// female model is shown), ends the request with nothing selected; the model still
+			// follows macho, so the part can be picked again once it is shown.
+			if(target == null)
+			{
+				botaoMaleFemale.search = 1;
+				oldtarget = null;
+				search = 0;
+				return;
+			}
 			// Makes the part visible even if its system toggle had hidden it.
 			target.renderer.enabled = true;
 			// Enabling the collider lets mouse picking and raycasts hit the selected part.
@@ -3531,7 +3538,7 @@ public class searchV2 : MonoBehaviour
 		// Zooms at 15 units per second until the distance drops below 1.5. For example, at 60 fps
 		// one step is about 15 × 0.0167 ≈ 0.25, so closing from 10 to 1.5 takes about 8.5 / 15 ≈
 		// 0.57 s. The last step can undershoot 1.5 by up to one step. If the camera is already at
-		// 1.5 or closer, nothing moves, but zoom stays 1 until the distance rises above 1.5.
+		// 1.5 or closer, nothing moves and the zoom ends.
 		if((zoom == 1) && !(MouseOrbitPanV2.distance <= 1.5f))
 		{
 			MouseOrbitPanV2.distance -= 15 * Time.deltaTime;
@@ -3541,6 +3548,10 @@ public class searchV2 : MonoBehaviour
 			{
 				zoom = 0;
 			}
+		}
+		else
+		{
+			zoom = 0;
 		}
 	}
 	/// <summary>

@@ -66,6 +66,17 @@ public class DebugSceneTests
     }
 
     [Fact]
+    public void AlphabetWithAnotherOperationStartsWithNoAddresses()
+    {
+        var run = Testes();
+        var other = Scenes.Obj("alfabeto2");
+        other.AddComponent<AudioSource>();
+        var alphabet = Scenes.Add<AlphabetTextureAndSound>(other, a => { a.ddatabase = (TextAsset)Resources.Load("alfabeto"); a.columnNumberOne = 1; a.columnNumberTwo = 2; a.searchOperation = TypeOfOperation.Equals; });
+        Assert.DoesNotContain("Exception", run.Do("wait 0.1"));
+        Assert.True(alphabet.finishedTextureDownload);
+    }
+
+    [Fact]
     public void WindowsTestButtonTouchPartFollowLabelAndDisplay()
     {
         var run = Testes();

@@ -47,6 +47,29 @@ public class ModelTests
         Assert.False(run.Part("male/muscles").activeInHierarchy);
         Assert.True(run.Part("female/corpo7").activeInHierarchy);
         Assert.True(run.Shows("o modelo feminino contem menos sistemas"));
+
+        // A male part is inactive while the female model is shown: nothing is selected, the male
+        // model comes back, and the part can then be picked.
+        Assert.DoesNotContain("Exception", run.Do("click @mysearchV2", "type biceps", "click m. biceps braquial", "wait 1"));
+        Assert.True(run.Part("male/muscles").activeInHierarchy);
+        run.Do("click m. biceps braquial", "wait 0.1");
+        Assert.Equal("select", run.Part(Biceps).tag);
+    }
+
+    [Fact]
+    public void SearchSelectsThePartEachNameStandsFor()
+    {
+        var run = Run.Corpo();
+        foreach (var (term, name, path) in new[] {
+            ("polegar", "m. adutor do polegar", "male/muscles/Arm_Muscles/Adductor_Pollicis_Muscle_Left"),
+            ("reto anterior", "m. reto anterior da cabeça", "male/muscles/Head_Muscles/reto anterior da cabeca"),
+            ("pre-molar", "pre-molar I inferior", "male/cranio/objTooth_B_VIII"), ("lacrimal", "osso lacrimal", "male/cranio/objLacrimal_bone_L"),
+            ("(pe)", "capsula articular (pe)", "male/cartilagens/cartilagem-pe"), ("estribo", "estribo", "male/auditivo-lacrimal/estribo"),
+            ("putamen", "putamen", "male/nervoso/BRAIN_Putamen") })
+        {
+            run.Do("click @mysearchV2", "type " + term, "click " + name, "wait 0.1");
+            Assert.Equal("select", run.Part(path).tag);
+        }
     }
 
     [Fact]

@@ -173,10 +173,10 @@ namespace UnityEngine
         public static void EndScrollView() { GUI.scroll = Vector2.zero; }
 
         /// <summary>Lays the cells out in rows of xCount inside the scroll view; only the cells that the
-        /// view shows are drawn and can be clicked. Returns the clicked cell, else selected.</summary>
+        /// view shows are drawn and can be clicked. Returns the clicked cell, else selected. Null
+        /// texts throw, as the engine's did.</summary>
         public static int SelectionGrid(int selected, string[] texts, int xCount)
         {
-            if (texts == null) return selected;
             float w = GUI.view.width / xCount;
             for (int i = 0; i < texts.Length; i++)
             {
