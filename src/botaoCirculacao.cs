@@ -93,7 +93,7 @@ public void OnGUI () {
 	}
 	if ((btnCirculacao == 2) && (onScreenControl.showControls == 1) && GUI.Button (new Rect (10, 230*onScreenControl.scaleY, 120*onScreenControl.scaleAverage, 50*onScreenControl.scaleY), ":: " + rotulo)) {
 		// With both skin and muscle in those states, every system script gets a search request and
-		// the circulatory state itself is left unchanged.
+		// the circulatory state itself is left unchanged; otherwise the system goes to x-ray.
 		if ((botaoPele.btnpele == 2) && (botaoMusculatura.btnmuscle == 9)){
 			botaoPele.search = 1;
 			botaoMusculatura.search = 2;
@@ -105,7 +105,7 @@ public void OnGUI () {
 			botaoDigestivo.search = 1;
 			botaoLinfatico.search = 1;
 		}
-		if ((botaoPele.btnpele != 2) && (botaoMusculatura.btnmuscle != 9)) {
+		if ((botaoPele.btnpele != 2) || (botaoMusculatura.btnmuscle != 9)) {
 			estados = GameObject.FindGameObjectsWithTag("venoso");
 			estados2 = GameObject.FindGameObjectsWithTag("arterial");
 			estados3 = GameObject.FindGameObjectsWithTag("coracao");

@@ -157,7 +157,8 @@ public class botaoCranio : MonoBehaviour
 			// Setting material.color makes a per-renderer material instance, so the magenta tint
 			// does not reach other parts sharing mat.
 			searchV2.target.GetComponent<Renderer>().material.color = new Color(1, 0, 1, 1);
-			btncranio = 1;
+			// The group is in x-ray now, so the next click hides it.
+			btncranio = 0;
 			search = 0;
 		}
 		if (search == 2)

@@ -145,9 +145,8 @@ public class botaoDigestivo : MonoBehaviour
 					botaoCirculacao.search = 1;
 					botaoLinfatico.search = 1;
 				}
-				// Both conditions must differ; if only one of skin or muscle matches, neither
-				// branch runs and the click has no effect.
-				if ((botaoPele.btnpele != 2) && (botaoMusculatura.btnmuscle != 9))
+				// Otherwise this group goes to x-ray.
+				if ((botaoPele.btnpele != 2) || (botaoMusculatura.btnmuscle != 9))
 				{
 					for (int i = 0 ; i < this.estados.Length ; i++)
 					{

@@ -66,14 +66,13 @@ public class botaoMaleFemale : MonoBehaviour
 				search=1;
 		}
 
-		// macho already holds the new choice here: 1 loads the male parts, 0 the female parts.
-		if (search == 1) {
+		// macho already holds the new choice here: 1 loads the male parts, 0 the female parts. A
+		// request made while a swap runs waits until that swap ends.
+		if (search == 1 && aguarde == 0) {
 			
 			if (macho == 1) {
 				textHint.message = "";
 				textHint.textOn =false;
-				// Nothing stops a second swap starting while one runs; two coroutines would then
-				// interleave their SetActive calls.
 				StartCoroutine(femea());
 			}
 			if (macho == 0) {

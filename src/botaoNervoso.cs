@@ -136,12 +136,12 @@ if (onScreenControl.showControls ==1) {
 				{
             		// When skin is shown (2) and muscles are in state 9, this click sends every
             		// system into search mode and leaves this state unchanged. The meninges step
-            		// below then runs only when neither condition holds.
+            		// below runs otherwise.
             		if (botaoPele.btnpele == 2) {if (botaoMusculatura.btnmuscle ==9) {botaoPele.search =1;botaoMusculatura.search = 2;botaoOssos.search = 1;botaoCartilagens.search = 1;botaoReprodutor.search = 1;botaoRespiratorio.search = 1;botaoCirculacao.search = 1;botaoDigestivo.search = 1;botaoLinfatico.search = 1;}}
-					if (botaoPele.btnpele != 2) {if (botaoMusculatura.btnmuscle !=9) {	
+					if (botaoPele.btnpele != 2 || botaoMusculatura.btnmuscle !=9) {	
 					estados6 = GameObject.FindGameObjectsWithTag("meninge");
 					for (int asd =0; asd < estados6.Length; ++asd) { estados6[asd].renderer.enabled = false;estados6[asd].collider.enabled = false;}					
-					botaoPele.search =1;NervousButtonState = 3;}
+					botaoPele.search =1;NervousButtonState = 3;
 					}	
 				}
 }
@@ -166,8 +166,7 @@ if (onScreenControl.showControls ==1) {
 					for (int asd =0; asd < estados6.Length; ++asd) { estados6[asd].renderer.material = xray;estados6[asd].collider.enabled = false;}				
 				
 			 			if (object.Equals(searchV2.realtag, "cerebro")) searchV2.target.renderer.material = BrainMaterial;			
-            			// Cerebellum targets get BrainMaterial here, not CerebellumMaterial.
-            			if (object.Equals(searchV2.realtag, "cerebelo")) searchV2.target.renderer.material = BrainMaterial;            			
+            			if (object.Equals(searchV2.realtag, "cerebelo")) searchV2.target.renderer.material = CerebellumMaterial;            			
             			if (object.Equals(searchV2.realtag, "olho")) searchV2.target.renderer.material = EyeMaterial;
             			if (object.Equals(searchV2.realtag, "nervoso")) searchV2.target.renderer.material = NerveMaterial;            			
             			if (object.Equals(searchV2.realtag, "limbico")) searchV2.target.renderer.material = LimbicMaterial;

@@ -8,9 +8,9 @@ public class material : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		// Each frame, Certo2 is assigned whenever the renderer's material differs from Certo2 or
-		// from raiox.
-		if (renderer.material != Certo2 || renderer.material != raiox)
+		// Each frame, Certo2 is assigned whenever the renderer's material is neither Certo2 nor
+		// raiox.
+		if (renderer.sharedMaterial != Certo2 && renderer.sharedMaterial != raiox)
 		{
 			renderer.material = Certo2;
 		}

@@ -39,32 +39,36 @@ public class slider1 : MonoBehaviour
         // per frame, so the branch for the current value runs again on every call.
         slider = (int) GUI.HorizontalSlider(new Rect(25f, 25f, 100f, 30f), (float) slider, 0f, 9f);
         // Level 8 shows the first layer again with each region's own material, which was saved in
-        // Main, and gives each part a MeshCollider.
+        // Main, and gives each part without one a MeshCollider.
         if (slider == 8)
         {
             foreach (GameObject part in this.estadosleg1)
             {
                 part.renderer.enabled = true;
                 part.renderer.material = this.matleg;
-                part.AddComponent(typeof(MeshCollider));
+                if (part.collider == null)
+                    part.AddComponent(typeof(MeshCollider));
             }
             foreach (GameObject part in this.estadoshead1)
             {
                 part.renderer.enabled = true;
                 part.renderer.material = this.mathead;
-                part.AddComponent(typeof(MeshCollider));
+                if (part.collider == null)
+                    part.AddComponent(typeof(MeshCollider));
             }
             foreach (GameObject part in this.estadostorso1)
             {
                 part.renderer.enabled = true;
                 part.renderer.material = this.mattorso;
-                part.AddComponent(typeof(MeshCollider));
+                if (part.collider == null)
+                    part.AddComponent(typeof(MeshCollider));
             }
             foreach (GameObject part in this.estadosarm1)
             {
                 part.renderer.enabled = true;
                 part.renderer.material = this.matarm;
-                part.AddComponent(typeof(MeshCollider));
+                if (part.collider == null)
+                    part.AddComponent(typeof(MeshCollider));
             }
         }
         // Level 7 searches the tags again, so the arrays hold what is in the scene now. It x-rays

@@ -7,11 +7,11 @@ public class visibilidade : MonoBehaviour
     public string ossos;
 
     /// <summary>
-    /// Only the strings "1" and "0" change the renderer; any other value leaves it as it is.
+    /// Only the strings "1" and "0" change the renderer, once; then ossos goes back to "2", which
+    /// leaves it as it is.
     /// </summary>
     public virtual void Update()
     {
-        ossos = "2";
         if (ossos == "1")
         {
             base.renderer.enabled = true;
@@ -20,6 +20,7 @@ public class visibilidade : MonoBehaviour
         {
             base.renderer.enabled = false;
         }
+        ossos = "2";
     }
 
     public virtual void Main()

@@ -190,8 +190,8 @@ public virtual void  Window1 (int windowID)
 		foreach (GameObject objeto in estados3) {objeto.renderer.enabled = false;}
 		foreach (GameObject objeto in estados6) {objeto.renderer.enabled = false;}
 		foreach (GameObject objeto in estados5) {objeto.renderer.enabled = false;}
-		// Valves are hidden here, though they never went to x-ray.
-		foreach (GameObject objeto in estados4) {objeto.renderer.enabled = false;}
+		// Valves are hidden here, though they never went to x-ray, and stop taking clicks.
+		foreach (GameObject objeto in estados4) {objeto.renderer.enabled = false; objeto.collider.enabled = false;}
 		HeartStage = 1;
 	}
 	

@@ -50,18 +50,16 @@ public virtual void Window2 (int windowID)
 	//		solo 
 	if (GUI.Button (new Rect(5,140,110,30), "solo"))
 	{
-		// This solo also sets botaoLinfatico, so the lymphatic system is removed too.
+		// Every other system is removed, leaving the lymphatic system alone on screen.
 		botaoPele.search = 2; botaoMusculatura.search = 2; botaoCartilagens.search = 2;
 		botaoOssos.search = 2; botaoReprodutor.search = 2; botaoRespiratorio.search = 2;
 		botaoNervoso.search = 2; botaoCirculacao.search = 2; botaoDigestivo.search = 2;
-		botaoLinfatico.search = 2;
 	}	//	fecha solo window2
 		
 		//	Last button
 	if (GUI.Button (new Rect(5,180,110,30), "remover"))
 	{
-        // Removing here acts on the respiratory flag.
-        botaoRespiratorio.search = 2;
+        botaoLinfatico.search = 2;
 	} 
 	
 	//	"<" for window 2

@@ -266,8 +266,7 @@ public void Window3 (int windowID)
     }
 
     // Solo sets search to 2 on every other system's button, leaving the nervous one alone, and
-    // then restores all nervous layers. The states shown on the layer buttons are not reset, so a
-    // label can disagree with what is on screen until it is clicked again.
+    // then restores all nervous layers, so the layer buttons go back to their first states.
     if(GUI.Button(new Rect (8, 185*onScreenControl.scaleY, 125*onScreenControl.scaleAverage, 30*onScreenControl.scaleY), "solo")) 
     {
         botaoPele.search = 2;
@@ -280,6 +279,7 @@ public void Window3 (int windowID)
         botaoDigestivo.search = 2;
         botaoLinfatico.search = 2;
         StartCoroutine( Nervoso() );
+        CerebrumState = 3; MeningeState = 2; NerveState = 2; SenseState = 2;
     }
 
     if(GUI.Button(new Rect (8, 225*onScreenControl.scaleY, 125*onScreenControl.scaleAverage, 30*onScreenControl.scaleY), "remover")) botaoNervoso.search = 2;

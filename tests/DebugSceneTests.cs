@@ -21,6 +21,19 @@ public class DebugSceneTests
         Assert.True(run.Part(head1).renderer.enabled);
         Assert.Equal("mathead", run.Part(head1).renderer.sharedMaterial.name);
         Assert.NotNull(run.Part(head1).collider);
+        run.Do("wait 0.1", "click 108 40", "wait 0.02");
+        Assert.Null(run.Part(head1).collider);
+    }
+
+    [Fact]
+    public void LymphaticPanelSolosEveryOtherSystemAndRemovesTheLymphaticOne()
+    {
+        var run = new Run(Builds.Demo, 5);
+        run.Do("click >@wLinfatico", "click solo@wLinfatico");
+        Assert.Equal(2, botaoRespiratorio.search);
+        Assert.Equal(0, botaoLinfatico.search);
+        run.Do("click remover@wLinfatico");
+        Assert.Equal(2, botaoLinfatico.search);
     }
 
     [Fact]
@@ -124,6 +137,14 @@ public class DebugSceneTests
         prosthesis.material = new Material("outro");
         run.Do("wait 0.02");
         Assert.Equal("Certo2", prosthesis.sharedMaterial.name);
+        prosthesis.material = run.Part("male/digestivo/dentes-protese").GetComponent<material>().raiox;
+        run.Do("wait 0.02");
+        Assert.Equal("raiox", prosthesis.sharedMaterial.name);
+        var sacrum = run.Part("male/skeleton/Male_Skeletal_Sacrum_Geo001");
+        Assert.False(sacrum.renderer.enabled);
+        sacrum.GetComponent<visibilidade>().ossos = "1";
+        run.Do("wait 0.02");
+        Assert.True(sacrum.renderer.enabled);
         Assert.Equal(0, mysearchV2.update);
         Assert.NotEmpty(run.Part("interface").GetComponent<mysearchV2>().arrayOfNameOrTag);
 

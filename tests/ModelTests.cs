@@ -225,6 +225,9 @@ public class ModelTests
         run.Do("click texmale", "wait 1");
         Assert.True(run.Part("male/pele").activeInHierarchy);
         Assert.False(run.Part("female/corpo1").activeInHierarchy);
+        run.Do("click texfemale", "wait 0.1", "click texmale", "wait 1.5");
+        Assert.True(run.Part("male/pele").activeInHierarchy);
+        Assert.False(run.Part("female/corpo7").activeInHierarchy);
     }
 
     [Fact]

@@ -55,19 +55,22 @@ public class SystemButtonTests
     {
         var run = Run.Corpo();
         const string vein = "male/circulatorio/venoso/veia gastrica esquerda", pericardium = "male/circulatorio/coracao/pericardio";
-        run.Steps("Circulat", vein, ":: Circulatório | on VenousMaterial on", " : Circulatório | on XrayBlueMaterial off", "   Circulatório | off XrayBlueMaterial off");
+        run.Steps("Circulat", vein, ":: Circulatório | on VenousMaterial on");
+        run.Do("click Pele@botaoPele", "click Pele@botaoPele");
+        Assert.Equal("on pele on", run.State(Skin));
+        run.Steps("Circulat", vein, " : Circulatório | on XrayBlueMaterial off", "   Circulatório | off XrayBlueMaterial off");
+        Assert.Equal("xray", run.Part(Skin).renderer.sharedMaterial.name);
         Assert.Equal("off PericardiumMaterial off", run.State(pericardium));
         run.Steps("Circulat", pericardium, ":: Circulatório | on PericardiumMaterial on");
     }
 
     [Fact]
-    public void DigestiveWaitsForTheSkinThenGoesThroughItsFourStates()
+    public void DigestiveGoesThroughItsFourStatesAndTurnsTheSkinToXray()
     {
         var run = Run.Corpo();
         const string stomach = "male/digestivo/Digestive_Stomach_Geo", tongue = "male/digestivo/Digestive_Tongue_Geo";
-        run.Steps("Digestório", stomach, "::: Digestório | on mat on", "::: Digestório | on mat on");
-        run.Do("click Pele@botaoPele");
-        run.Steps("Digestório", stomach, ":: Digestório | on xray off");
+        run.Steps("Digestório", stomach, "::: Digestório | on mat on", ":: Digestório | on xray off");
+        Assert.Equal("xray", run.Part(Skin).renderer.sharedMaterial.name);
         Assert.Equal("on lingua on", run.State(tongue));
         run.Steps("Digestório", tongue, " : Digestório | on xray off", "   Digestório | off xray off");
     }
@@ -86,8 +89,8 @@ public class SystemButtonTests
     {
         var run = Run.Corpo();
         const string meninge = "male/nervoso/meninge", brain = "male/nervoso/cerebro-lobo frontal", nerve = "male/nervoso/Shape-nervo-femoral";
-        run.Do("click Pele@botaoPele");
         run.Steps("Nervoso@botaoNervoso", meninge, ":::: Nervoso | on meninge on", "::: Nervoso | off meninge off");
+        Assert.Equal("xray", run.Part(Skin).renderer.sharedMaterial.name);
         run.Steps("Nervoso@botaoNervoso", brain, ":: Nervoso | off BrainMaterial off", " : Nervoso | on xray off");
         run.Steps("Nervoso@botaoNervoso", nerve, "   Nervoso | off xray off", ":::: Nervoso | on NerveMaterial on");
     }
