@@ -137,7 +137,7 @@ public class DebugSceneTests
         prosthesis.material = new Material("outro");
         run.Do("wait 0.02");
         Assert.Equal("Certo2", prosthesis.sharedMaterial.name);
-        prosthesis.material = run.Part("male/digestivo/dentes-protese").GetComponent<material>().raiox;
+        prosthesis.material = prosthesis.gameObject.GetComponent<material>().raiox;
         run.Do("wait 0.02");
         Assert.Equal("raiox", prosthesis.sharedMaterial.name);
         var sacrum = run.Part("male/skeleton/Male_Skeletal_Sacrum_Geo001");
