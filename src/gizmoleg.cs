@@ -26,6 +26,7 @@ bool mostrar = true;
 		 
 		if((gameObject.renderer.enabled == mostrar)){
 		GUI.Label (new Rect(thisTransform.x * Screen.width,Screen.height - thisTransform.y * Screen.height + onScreenControl.scaleAverage,18 * onScreenControl.scaleAverage,18 * onScreenControl.scaleAverage), labelIcon);	
+		// textbr in every language: legendav4.Main puts the demo notice there, and this edition shows no textus.
 		GUI.Label (new Rect(thisTransform.x * Screen.width + 15 * onScreenControl.scaleAverage,Screen.height - thisTransform.y * Screen.height,150 * onScreenControl.scaleAverage,20 * onScreenControl.scaleAverage), textbr);
 }
 }
