@@ -109,7 +109,7 @@ public static partial class Scenes
         var biceps = Part("male-musculos/Arm_Muscles:Arm_Muscles/Arm_Muscles:Biceps_Brachii_Left", "musc-arm1");
         biceps.transform.position = new Vector3(1.5f, 1, 0);
         var ui = Obj("interface");
-        Add<EzTextUpdateJs>(ui, e => { e.columnNumberOne = 1; e.columnNumberTwo = 2; e.searchOperation = OperationofType3.Contains; });
+        Add<EzTextUpdateJs>(ui, e => { e.columnNumberOne = 1; e.columnNumberTwo = 2; e.searchOperation = TypeOfOperation.Contains; });
         var alphabet = Obj("alfabeto");
         alphabet.AddComponent<AudioSource>();
         Add<AlphabetTextureAndSound>(alphabet, a => { a.ddatabase = (TextAsset)Resources.Load("alfabeto"); a.columnNumberOne = 1; a.columnNumberTwo = 2; });

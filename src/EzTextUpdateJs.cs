@@ -15,7 +15,7 @@ public class EzTextUpdateJs
     public string columnLastName;
     public string[] arrayOfGuiLastName;
     public string[] arrayOfGuiLastNameKey;
-    public OperationofType3 searchOperation;
+    public TypeOfOperation searchOperation;
     private int currentIndex;
     public int lowerIntPriKey;
     public int upperIntPriKey;
@@ -70,7 +70,7 @@ public class EzTextUpdateJs
         {
             arrayOfGuiFirstName = UniDDatabaseCs.GetArrayOfTextInColumnByPattern(ddatabase, columnFirstName, searchOperation, stringPattern);
             arrayOfGuiFirstNameKey = UniDDatabaseCs.GetArrayOfDdKeyInColumnByPattern(ddatabase, columnFirstName, searchOperation, stringPattern);
-            arrayOfGuiLastName = UniDDatabaseCs.GetArrayOfTextInColumnByKey(ddatabase, columnLastName, OperationofType3.All, intKeyInTable);
+            arrayOfGuiLastName = UniDDatabaseCs.GetArrayOfTextInColumnByKey(ddatabase, columnLastName, TypeOfOperation.All, intKeyInTable);
         }
         else
         {

@@ -14,13 +14,13 @@ public class mysearchV2 : MonoBehaviour {
 	public string[] arrayOfNameOrTag;//list obtained following the parameters below
 	public string[] arrayOfSearchPatterns;//equal to arrayOfNameOrTag if search term is empty
 	
-	public OperationType6 searchOperation;//available in "TextDatabase Dll.dll"
+	public TypeOfOperation searchOperation;//available in "TextDatabase Dll.dll"
 	
 	private int currentIndex;//index of current key on index column, later I realized the system doesn't really depends on it.
-	public int lowerIntPriKey;//used if OperationType6.Between only, to specify lower bound
-	public int upperIntPriKey;//used if OperationType6.Between only, to specify upper bound
-	public string stringPattern=string.Empty;//used if OperationType6.Contains only, how to find the pattern
-	public int intKeyInTable;//used if not OperationType6.Between nor OperationType6.Contains, other operations uses index to find a match
+	public int lowerIntPriKey;//used if TypeOfOperation.Between only, to specify lower bound
+	public int upperIntPriKey;//used if TypeOfOperation.Between only, to specify upper bound
+	public string stringPattern=string.Empty;//used if TypeOfOperation.Contains only, how to find the pattern
+	public int intKeyInTable;//used if not TypeOfOperation.Between nor TypeOfOperation.Contains, other operations uses index to find a match
 	
 	
 	public Texture lupa;
