@@ -74,9 +74,8 @@ public class AlphabetTextureAndSound
         }
     }
     public virtual void  OnGUI (){
-        var dn = true;
         // Nothing is drawn until both download flags are set to true by Start.
-        if(finishedTextureDownload == dn  &&  finishedAudioClipDownload == dn)
+        if(finishedTextureDownload  &&  finishedAudioClipDownload)
         {
             if(GUI.Button(nextButtonRect, "Next"))
             {
@@ -103,8 +102,7 @@ public class AlphabetTextureAndSound
                 GUI.Label(textureRect, arrayOfTextures[currentIndex]);
                 // Shows the last index, not the count. With 5 textures it reads "0/4".
                 GUI.Label(textureNumberRect, currentIndex.ToString() + "/" + (arrayOfTextures.Length-1).ToString());
-                var textureName = arrayOfAudioClips[currentIndex].name;
-                GUI.Label(AudioClipNameRect, "AudioClip Name=" +  textureName);
+                GUI.Label(AudioClipNameRect, "AudioClip Name=" +  arrayOfAudioClips[currentIndex].name);
             }
             else if(currentIndex >= (arrayOfTextures.Length-1)) currentIndex = (arrayOfTextures.Length-1);
             else currentIndex = 0;

@@ -3495,7 +3495,7 @@ public class searchV2 : MonoBehaviour
 			// The muscle tags come in four groups (arm, torso, head, leg), each with suffixes 1 to
 			// 4. A match sends 1 to botaoMusculatura and anything else sends 2, so a new muscle
 			// tag has to be added here to be treated as a muscle.
-			if((((((((((((((((Equals(realtag, "musc-arm1")) || (Equals(realtag, "musc-arm2"))) || (Equals(realtag, "musc-arm3"))) || (Equals(realtag, "musc-arm4"))) || (Equals(realtag, "musc-torso1"))) || (Equals(realtag, "musc-torso2"))) || (Equals(realtag, "musc-torso3"))) || (Equals(realtag, "musc-torso4"))) || (Equals(realtag, "musc-head1"))) || (Equals(realtag, "musc-head2"))) || (Equals(realtag, "musc-head3"))) || (Equals(realtag, "musc-head4"))) || (Equals(realtag, "musc-leg1"))) || (Equals(realtag, "musc-leg2"))) || (Equals(realtag, "musc-leg3"))) || (Equals(realtag, "musc-leg4")))
+			if(Equals(realtag, "musc-arm1") || Equals(realtag, "musc-arm2") || Equals(realtag, "musc-arm3") || Equals(realtag, "musc-arm4") || Equals(realtag, "musc-torso1") || Equals(realtag, "musc-torso2") || Equals(realtag, "musc-torso3") || Equals(realtag, "musc-torso4") || Equals(realtag, "musc-head1") || Equals(realtag, "musc-head2") || Equals(realtag, "musc-head3") || Equals(realtag, "musc-head4") || Equals(realtag, "musc-leg1") || Equals(realtag, "musc-leg2") || Equals(realtag, "musc-leg3") || Equals(realtag, "musc-leg4"))
 			{
 				botaoMusculatura.search = 1;
 			}
@@ -3539,12 +3539,12 @@ public class searchV2 : MonoBehaviour
 		// one step is about 15 × 0.0167 ≈ 0.25, so closing from 10 to 1.5 takes about 8.5 / 15 ≈
 		// 0.57 s. The last step can undershoot 1.5 by up to one step. If the camera is already at
 		// 1.5 or closer, nothing moves and the zoom ends.
-		if((zoom == 1) && !(MouseOrbitPanV2.distance <= 1.5f))
+		if(zoom == 1 && MouseOrbitPanV2.distance > 1.5f)
 		{
 			MouseOrbitPanV2.distance -= 15 * Time.deltaTime;
 			// Stops the zoom as soon as the limit is passed, so manual zooming works normally
 			// afterwards.
-			if(!(MouseOrbitPanV2.distance >= 1.5f))
+			if(MouseOrbitPanV2.distance < 1.5f)
 			{
 				zoom = 0;
 			}
