@@ -68,7 +68,7 @@ public class botaoRespiratorio : MonoBehaviour
         }
         // State 0 pressed: hide every part and go to 1. Renderers are turned off but colliders are
         // left as they were.
-        if (btnrespiratorio == 0 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), " : " + rotulo))
+        if (btnrespiratorio == 0 && onScreenControl.showControls == 1 && GUI.Button(new Rect(10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), " : " + rotulo))
         {
             int num = 0;
             GameObject[] array = estados;
@@ -102,7 +102,7 @@ public class botaoRespiratorio : MonoBehaviour
         }
         // Restores the materials cached in Main. estados4 takes mat3 because Main caches no
         // separate material for its tag.
-        if (btnrespiratorio == 1 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), "   " + rotulo))
+        if (btnrespiratorio == 1 && onScreenControl.showControls == 1 && GUI.Button(new Rect(10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), "   " + rotulo))
         {
             int num7 = 0;
             GameObject[] array2 = estados;
@@ -145,7 +145,7 @@ public class botaoRespiratorio : MonoBehaviour
         // When botaoPele.btnpele is 2 and botaoMusculatura.btnmuscle is 9, this press stays in
         // state 2 and only raises search flags in the other systems. The x-ray step below runs
         // only in the other case.
-        if (btnrespiratorio == 2 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), "::: " + rotulo))
+        if (btnrespiratorio == 2 && onScreenControl.showControls == 1 && GUI.Button(new Rect(10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), "::: " + rotulo))
         {
             if (botaoPele.btnpele == 2 && botaoMusculatura.btnmuscle == 9)
             {
@@ -184,7 +184,7 @@ public class botaoRespiratorio : MonoBehaviour
         }
         // Completes x-ray for the parts state 2 left opaque, then goes to 0. The next press hides
         // everything.
-        if (btnrespiratorio == 3 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), ":: " + rotulo))
+        if (btnrespiratorio == 3 && onScreenControl.showControls == 1 && GUI.Button(new Rect(10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), ":: " + rotulo))
         {
             int num17 = 0;
             GameObject[] array4 = estados2;

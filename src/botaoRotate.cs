@@ -20,15 +20,15 @@ public class botaoRotate : MonoBehaviour
     {
         // All three buttons share one rect. The texture shows the current mode, and a click
         // advances it by one.
-        if (rotate == 0 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)Screen.width - 330 * onScreenControl.scaleAverage, (float)10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), rotate0))
+        if (rotate == 0 && onScreenControl.showControls == 1 && GUI.Button(new Rect(Screen.width - 330 * onScreenControl.scaleAverage, 10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), rotate0))
         {
             rotate = 1;
         }
-        if (rotate == 1 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)Screen.width - 330 * onScreenControl.scaleAverage, (float)10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), rotate1))
+        if (rotate == 1 && onScreenControl.showControls == 1 && GUI.Button(new Rect(Screen.width - 330 * onScreenControl.scaleAverage, 10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), rotate1))
         {
             rotate = 2;
         }
-        if (rotate == 2 && onScreenControl.showControls == 1 && GUI.Button(new Rect((float)Screen.width - 330 * onScreenControl.scaleAverage, (float)10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), rotate2))
+        if (rotate == 2 && onScreenControl.showControls == 1 && GUI.Button(new Rect(Screen.width - 330 * onScreenControl.scaleAverage, 10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), rotate2))
         {
             rotate = 0;
         }

@@ -14,7 +14,7 @@ public class botaoSair : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = myskin;
-        if (GUI.Button(new Rect((float)Screen.width - 45 * onScreenControl.scaleAverage, 10f, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), "X"))
+        if (GUI.Button(new Rect(Screen.width - 45 * onScreenControl.scaleAverage, 10f, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), "X"))
         {
             Application.Quit();
         }
@@ -26,7 +26,7 @@ public class botaoSair : MonoBehaviour
         if (Input.GetKey("escape"))
         {
             Application.Quit();
-            MonoBehaviour.print("sair");
+            print("sair");
         }
     }
 

@@ -14,7 +14,7 @@ public class botaoSairLoad : MonoBehaviour
     {
         GUI.skin = myskin;
         // Fixed pixel rect, so this button does not scale with onScreenControl.
-        if (GUI.Button(new Rect((float)(Screen.width - 50), (float)10, (float)45, (float)45), "X"))
+        if (GUI.Button(new Rect(Screen.width - 50, 10, 45, 45), "X"))
         {
             Application.Quit();
         }
@@ -25,7 +25,7 @@ public class botaoSairLoad : MonoBehaviour
         if (Input.GetKey("escape"))
         {
             Application.Quit();
-            MonoBehaviour.print("sair");
+            print("sair");
         }
     }
 

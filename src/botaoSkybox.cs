@@ -37,13 +37,12 @@ public class botaoSkybox : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        GameObject[] array;
         // ButtonText must equal one of the four textures, or no button is drawn. Only the first
         // matching branch changes it each frame, because later checks use the updated value but
         // need a new click.
         if (onScreenControl.showControls == 1)
         {
-            if (ButtonText == night && GUI.Button(new Rect((float)Screen.width - 420 * onScreenControl.scaleAverage, (float)10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
+            if (ButtonText == night && GUI.Button(new Rect(Screen.width - 420 * onScreenControl.scaleAverage, 10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
             {
                 ButtonText = day2;
                 // Dark states only turn off @base. Plane visibility stays as the previous light
@@ -52,52 +51,40 @@ public class botaoSkybox : MonoBehaviour
                 @base.renderer.enabled = false;
                 claro = 0;
             }
-            if (ButtonText == day2 && GUI.Button(new Rect((float)Screen.width - 420 * onScreenControl.scaleAverage, (float)10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
+            if (ButtonText == day2 && GUI.Button(new Rect(Screen.width - 420 * onScreenControl.scaleAverage, 10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
             {
                 ButtonText = night2;
                 camera.backgroundColor = new Color(0.9f, 0.9f, 0.9f, 1f);
                 @base.renderer.enabled = true;
-                int num = 0;
-                array = planos01;
-                int num2 = array.Length;
-                for (; num < num2; num++)
+                foreach (GameObject plano in planos01)
                 {
-                    array[num].renderer.enabled = true;
+                    plano.renderer.enabled = true;
                 }
-                int num3 = 0;
-                array = planos02;
-                num2 = array.Length;
-                for (; num3 < num2; num3++)
+                foreach (GameObject plano in planos02)
                 {
-                    array[num3].renderer.enabled = true;
+                    plano.renderer.enabled = true;
                 }
                 claro = 1;
             }
-            if (ButtonText == night2 && GUI.Button(new Rect((float)Screen.width - 420 * onScreenControl.scaleAverage, (float)10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
+            if (ButtonText == night2 && GUI.Button(new Rect(Screen.width - 420 * onScreenControl.scaleAverage, 10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
             {
                 ButtonText = day;
                 camera.backgroundColor = new Color(0.05f, 0.05f, 0.05f, 1f);
                 @base.renderer.enabled = false;
                 claro = 0;
             }
-            if (ButtonText == day && GUI.Button(new Rect((float)Screen.width - 420 * onScreenControl.scaleAverage, (float)10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
+            if (ButtonText == day && GUI.Button(new Rect(Screen.width - 420 * onScreenControl.scaleAverage, 10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
             {
                 ButtonText = night;
                 camera.backgroundColor = new Color(0.9f, 0.9f, 0.9f, 1f);
                 @base.renderer.enabled = true;
-                int num5 = 0;
-                array = planos01;
-                int num6 = array.Length;
-                for (; num5 < num6; num5++)
+                foreach (GameObject plano in planos01)
                 {
-                    array[num5].renderer.enabled = false;
+                    plano.renderer.enabled = false;
                 }
-                int num7 = 0;
-                array = planos02;
-                num6 = array.Length;
-                for (; num7 < num6; num7++)
+                foreach (GameObject plano in planos02)
                 {
-                    array[num7].renderer.enabled = false;
+                    plano.renderer.enabled = false;
                 }
                 claro = 1;
             }

@@ -30,7 +30,7 @@ public class botaoSkyboxCranio : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        if (GUI.Button(new Rect((float)Screen.width - 375 * onScreenControl.scaleAverage, (float)10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
+        if (GUI.Button(new Rect(Screen.width - 375 * onScreenControl.scaleAverage, 10, 40 * onScreenControl.scaleAverage, 35 * onScreenControl.scaleAverage), ButtonText))
         {
             // Toggle driven by the static claro, so every instance and any other writer share the
             // state.

@@ -14,9 +14,9 @@ public class botaoTeste : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = myskin;
-        if (GUI.Button(new Rect((float)(Screen.width - 90), (float)90, (float)80, (float)20), "teste "))
+        if (GUI.Button(new Rect(Screen.width - 90, 90, 80, 20), "teste "))
         {
-            MonoBehaviour.print("teste");
+            print("teste");
             hand = GameObject.Find("male-musculos/Arm_Muscles:Arm_Muscles/Arm_Muscles:Biceps_Brachii_Left");
             hand.renderer.material.color = new Color(0.3f, 0.9f, 1f, 1f);
             CubePan.movimento = 1;
