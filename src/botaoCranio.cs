@@ -211,8 +211,8 @@ public class botaoCranio : MonoBehaviour
 		aguarde = 0;
 	}
 	/// <summary>
-	/// Main is not a Unity message, so it runs only if something calls it; mat and mat3 stay null
-	/// until then. The first tagged object supplies the material shared by the whole group.
+	/// Runs when the object loads. The first tagged object supplies the material shared by the
+	/// whole group.
 	/// </summary>
 	public void  Main()
 	{

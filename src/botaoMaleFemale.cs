@@ -73,12 +73,12 @@ public class botaoMaleFemale : MonoBehaviour
 			if (macho == 1) {
 				textHint.message = "";
 				textHint.textOn =false;
-				StartCoroutine(femea());
+				StartCoroutine(male());
 			}
 			if (macho == 0) {
 			textHint.message = "o modelo feminino contem menos sistemas" ;
 			textHint.textOn =true;
-			StartCoroutine(fmale());
+			StartCoroutine(female());
 			}
 			search=0;
 		}
@@ -90,7 +90,7 @@ public class botaoMaleFemale : MonoBehaviour
 /// Hides the 16 male parts, then shows the 7 female parts, one per frame: 23 state-change frames
 /// plus one more before the notice clears.
 /// </summary>
-public IEnumerator fmale () {
+public IEnumerator female () {
 	
 		// desativa um objeto por frame para melhorar desempenho e evitar travamento
 		aguarde = 1;	
@@ -177,9 +177,9 @@ public IEnumerator fmale () {
 
 	
 /// <summary>
-/// Reverse of fmale: hides 7 female parts, then shows 16 male parts, one per frame.
+/// Reverse of female: hides 7 female parts, then shows 16 male parts, one per frame.
 /// </summary>
-public IEnumerator femea () {
+public IEnumerator male () {
 	
 	
 		aguarde = 1;	

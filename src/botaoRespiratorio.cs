@@ -70,33 +70,21 @@ public class botaoRespiratorio : MonoBehaviour
         // left as they were.
         if (btnrespiratorio == 0 && onScreenControl.showControls == 1 && GUI.Button(new Rect(10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), " : " + rotulo))
         {
-            int num = 0;
-            GameObject[] array = estados;
-            int num2 = array.Length;
-            for (; num < num2; num++)
+            foreach (GameObject obj in estados)
             {
-                array[num].renderer.enabled = false;
+                obj.renderer.enabled = false;
             }
-            int num3 = 0;
-            array = estados2;
-            num2 = array.Length;
-            for (; num3 < num2; num3++)
+            foreach (GameObject obj in estados2)
             {
-                array[num3].renderer.enabled = false;
+                obj.renderer.enabled = false;
             }
-            int num4 = 0;
-            array = estados3;
-            num2 = array.Length;
-            for (; num4 < num2; num4++)
+            foreach (GameObject obj in estados3)
             {
-                array[num4].renderer.enabled = false;
+                obj.renderer.enabled = false;
             }
-            int num5 = 0;
-            array = estados4;
-            num2 = array.Length;
-            for (; num5 < num2; num5++)
+            foreach (GameObject obj in estados4)
             {
-                array[num5].renderer.enabled = false;
+                obj.renderer.enabled = false;
             }
             btnrespiratorio = 1;
         }
@@ -104,41 +92,29 @@ public class botaoRespiratorio : MonoBehaviour
         // separate material for its tag.
         if (btnrespiratorio == 1 && onScreenControl.showControls == 1 && GUI.Button(new Rect(10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), "   " + rotulo))
         {
-            int num7 = 0;
-            GameObject[] array2 = estados;
-            int num8 = array2.Length;
-            for (; num7 < num8; num7++)
+            foreach (GameObject obj in estados)
             {
-                array2[num7].renderer.enabled = true;
-                array2[num7].renderer.material = mat;
-                array2[num7].collider.enabled = true;
+                obj.renderer.enabled = true;
+                obj.renderer.material = mat;
+                obj.collider.enabled = true;
             }
-            int num9 = 0;
-            array2 = estados2;
-            num8 = array2.Length;
-            for (; num9 < num8; num9++)
+            foreach (GameObject obj in estados2)
             {
-                array2[num9].renderer.enabled = true;
-                array2[num9].renderer.material = mat2;
-                array2[num9].collider.enabled = true;
+                obj.renderer.enabled = true;
+                obj.renderer.material = mat2;
+                obj.collider.enabled = true;
             }
-            int num10 = 0;
-            array2 = estados3;
-            num8 = array2.Length;
-            for (; num10 < num8; num10++)
+            foreach (GameObject obj in estados3)
             {
-                array2[num10].renderer.enabled = true;
-                array2[num10].renderer.material = mat3;
-                array2[num10].collider.enabled = true;
+                obj.renderer.enabled = true;
+                obj.renderer.material = mat3;
+                obj.collider.enabled = true;
             }
-            int num11 = 0;
-            array2 = estados4;
-            num8 = array2.Length;
-            for (; num11 < num8; num11++)
+            foreach (GameObject obj in estados4)
             {
-                array2[num11].renderer.enabled = true;
-                array2[num11].renderer.material = mat3;
-                array2[num11].collider.enabled = true;
+                obj.renderer.enabled = true;
+                obj.renderer.material = mat3;
+                obj.collider.enabled = true;
             }
             btnrespiratorio = 2;
         }
@@ -161,21 +137,15 @@ public class botaoRespiratorio : MonoBehaviour
             }
             if (botaoPele.btnpele != 2 || botaoMusculatura.btnmuscle != 9)
             {
-                int num13 = 0;
-                GameObject[] array3 = estados;
-                int num14 = array3.Length;
-                for (; num13 < num14; num13++)
+                foreach (GameObject obj in estados)
                 {
-                    array3[num13].renderer.material = xray;
-                    array3[num13].collider.enabled = false;
+                    obj.renderer.material = xray;
+                    obj.collider.enabled = false;
                 }
-                int num15 = 0;
-                array3 = estados4;
-                num14 = array3.Length;
-                for (; num15 < num14; num15++)
+                foreach (GameObject obj in estados4)
                 {
-                    array3[num15].renderer.material = xray;
-                    array3[num15].collider.enabled = false;
+                    obj.renderer.material = xray;
+                    obj.collider.enabled = false;
                 }
                 // Raises the skin script's search flag as a side effect of entering x-ray.
                 botaoPele.search = 1;
@@ -186,21 +156,15 @@ public class botaoRespiratorio : MonoBehaviour
         // everything.
         if (btnrespiratorio == 3 && onScreenControl.showControls == 1 && GUI.Button(new Rect(10, 395 * onScreenControl.scaleY, 120 * onScreenControl.scaleAverage, 50 * onScreenControl.scaleY), ":: " + rotulo))
         {
-            int num17 = 0;
-            GameObject[] array4 = estados2;
-            int num18 = array4.Length;
-            for (; num17 < num18; num17++)
+            foreach (GameObject obj in estados2)
             {
-                array4[num17].renderer.material = xray;
-                array4[num17].collider.enabled = false;
+                obj.renderer.material = xray;
+                obj.collider.enabled = false;
             }
-            int num19 = 0;
-            array4 = estados3;
-            num18 = array4.Length;
-            for (; num19 < num18; num19++)
+            foreach (GameObject obj in estados3)
             {
-                array4[num19].renderer.material = xray;
-                array4[num19].collider.enabled = false;
+                obj.renderer.material = xray;
+                obj.collider.enabled = false;
             }
             btnrespiratorio = 0;
         }
@@ -213,37 +177,25 @@ public class botaoRespiratorio : MonoBehaviour
             estados2 = GameObject.FindGameObjectsWithTag("traqueia");
             estados3 = GameObject.FindGameObjectsWithTag("laringe");
             estados4 = GameObject.FindGameObjectsWithTag("laringe2");
-            int num21 = 0;
-            GameObject[] array5 = estados;
-            int num22 = array5.Length;
-            for (; num21 < num22; num21++)
+            foreach (GameObject obj in estados)
             {
-                array5[num21].renderer.material = xray;
-                array5[num21].collider.enabled = false;
+                obj.renderer.material = xray;
+                obj.collider.enabled = false;
             }
-            int num23 = 0;
-            array5 = estados2;
-            num22 = array5.Length;
-            for (; num23 < num22; num23++)
+            foreach (GameObject obj in estados2)
             {
-                array5[num23].renderer.material = xray;
-                array5[num23].collider.enabled = false;
+                obj.renderer.material = xray;
+                obj.collider.enabled = false;
             }
-            int num24 = 0;
-            array5 = estados3;
-            num22 = array5.Length;
-            for (; num24 < num22; num24++)
+            foreach (GameObject obj in estados3)
             {
-                array5[num24].renderer.material = xray;
-                array5[num24].collider.enabled = false;
+                obj.renderer.material = xray;
+                obj.collider.enabled = false;
             }
-            int num25 = 0;
-            array5 = estados4;
-            num22 = array5.Length;
-            for (; num25 < num22; num25++)
+            foreach (GameObject obj in estados4)
             {
-                array5[num25].renderer.material = xray;
-                array5[num25].collider.enabled = false;
+                obj.renderer.material = xray;
+                obj.collider.enabled = false;
             }
             if (searchV2.realtag == "pulmao")
             {
@@ -275,37 +227,25 @@ public class botaoRespiratorio : MonoBehaviour
             estados2 = GameObject.FindGameObjectsWithTag("traqueia");
             estados3 = GameObject.FindGameObjectsWithTag("laringe");
             estados4 = GameObject.FindGameObjectsWithTag("laringe2");
-            int num27 = 0;
-            GameObject[] array6 = estados;
-            int num28 = array6.Length;
-            for (; num27 < num28; num27++)
+            foreach (GameObject obj in estados)
             {
-                array6[num27].renderer.enabled = false;
-                array6[num27].collider.enabled = false;
+                obj.renderer.enabled = false;
+                obj.collider.enabled = false;
             }
-            int num29 = 0;
-            array6 = estados2;
-            num28 = array6.Length;
-            for (; num29 < num28; num29++)
+            foreach (GameObject obj in estados2)
             {
-                array6[num29].renderer.enabled = false;
-                array6[num29].collider.enabled = false;
+                obj.renderer.enabled = false;
+                obj.collider.enabled = false;
             }
-            int num30 = 0;
-            array6 = estados3;
-            num28 = array6.Length;
-            for (; num30 < num28; num30++)
+            foreach (GameObject obj in estados3)
             {
-                array6[num30].renderer.enabled = false;
-                array6[num30].collider.enabled = false;
+                obj.renderer.enabled = false;
+                obj.collider.enabled = false;
             }
-            int num31 = 0;
-            array6 = estados4;
-            num28 = array6.Length;
-            for (; num31 < num28; num31++)
+            foreach (GameObject obj in estados4)
             {
-                array6[num31].renderer.enabled = false;
-                array6[num31].collider.enabled = false;
+                obj.renderer.enabled = false;
+                obj.collider.enabled = false;
             }
             search = 0;
             btnrespiratorio = 1;
