@@ -18,7 +18,7 @@ public class wOutros
     public Material mat4;
     public GameObject objeto4;
     public static int LymphStage = 3;
-    public static int nEnd = 3;
+    public static int EndocrineStage = 3;
     public static int ImmuneStage = 3;
     public static int LacrimalStage = 3;
     public Material xrayverde;
@@ -123,7 +123,7 @@ public class wOutros
                 LymphStage = 3;
             }
         }
-        if(nEnd == 3)
+        if(EndocrineStage == 3)
         {
             if(GUI.Button(new Rect(8,65*onScreenControl.scaleY,125*onScreenControl.scaleAverage,30*onScreenControl.scaleY),":: Endócrino")) 
             {
@@ -132,10 +132,10 @@ public class wOutros
                     estado.renderer.material = xrayverde;
                     estado.collider.enabled = false;
                 }
-                nEnd = 2;
+                EndocrineStage = 2;
             }
         }
-        if(nEnd == 2)
+        if(EndocrineStage == 2)
         {
             if(GUI.Button(new Rect(8,65*onScreenControl.scaleY,125*onScreenControl.scaleAverage,30*onScreenControl.scaleY),": Endócrino")) 
             {
@@ -143,10 +143,10 @@ public class wOutros
                 foreach (GameObject estado in estados3){
                     estado.renderer.enabled = false;
                 }
-                nEnd = 1;
+                EndocrineStage = 1;
             }
         }
-        if(nEnd == 1)
+        if(EndocrineStage == 1)
         {
             if(GUI.Button(new Rect(8,65*onScreenControl.scaleY,125*onScreenControl.scaleAverage,30*onScreenControl.scaleY)," Endócrino")) 
             {
@@ -156,7 +156,7 @@ public class wOutros
                     estado.renderer.material = mat3;
                     estado.collider.enabled = true;
                 }
-                nEnd = 3;
+                EndocrineStage = 3;
             }
         }
         if(LacrimalStage == 3)
@@ -198,7 +198,7 @@ public class wOutros
             }
         }
         // Sets search to 2 on every other system button and restores all four tag groups to normal
-        // and visible, which leaves only this group shown. It does not reset LymphStage, nEnd or
+        // and visible, which leaves only this group shown. It does not reset LymphStage, EndocrineStage or
         // LacrimalStage, so the next click on a system button may first send it to x-ray or
         // hidden.
         if(GUI.Button(new Rect(8,145*onScreenControl.scaleY,125*onScreenControl.scaleAverage,30*onScreenControl.scaleY),"solo")) 
