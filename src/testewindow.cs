@@ -32,11 +32,11 @@ public class testewindow :	MonoBehaviour
 		// Window IDs 1 to 3 must differ from those used by other GUI.Window calls in the same
 		// scene, or windows collide.
 		if (w1 == 1)
-			windowRect1 = GUI.Window(1, windowRect1, new GUI.WindowFunction(this.Window1), "1");
+			windowRect1 = GUI.Window(1, windowRect1, Window1, "1");
 		if (w2 == 1)
-			windowRect2 = GUI.Window(2, windowRect2, new GUI.WindowFunction(this.Window2), "2");
+			windowRect2 = GUI.Window(2, windowRect2, Window2, "2");
 		if (w3 == 1)
-			windowRect3 = GUI.Window(3, windowRect3, new GUI.WindowFunction(this.Window3), "3");
+			windowRect3 = GUI.Window(3, windowRect3, Window3, "3");
 		
 	}
 	

@@ -33,11 +33,11 @@ public class testewindow2 :	MonoBehaviour
 		// These IDs 4 to 6 are also used by wDigestorio (4) and other panels, so they clash if
 		// shown together.
 		if (w1 == 1)
-			windowRect1 = GUI.Window(4, windowRect1, new GUI.WindowFunction(this.Window1), "4");
+			windowRect1 = GUI.Window(4, windowRect1, Window1, "4");
 		if (w2 == 1)
-			windowRect2 = GUI.Window(5, windowRect2, new GUI.WindowFunction(this.Window2), "5");
+			windowRect2 = GUI.Window(5, windowRect2, Window2, "5");
 		if (w3 == 1)
-			windowRect3 = GUI.Window(6, windowRect3, new GUI.WindowFunction(this.Window3), "6");
+			windowRect3 = GUI.Window(6, windowRect3, Window3, "6");
 		
 	}
 	public virtual void  Window1 (int windowID)

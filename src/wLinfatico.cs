@@ -10,7 +10,7 @@ public class wLinfatico : MonoBehaviour
 	private Rect windowRect2;
 	
 	[NonSerialized]
-	public static int windowrespiratorio;
+	public static int windowlinfatico;
 	
 	public wLinfatico() => windowRect2 = new Rect(160f, 160f, 120f, 260f);
 	
@@ -19,12 +19,12 @@ public virtual void OnGUI ()
 	//janelas = janela ja aberta, primeiro botao = botao pra abrir janela
 	GUI.skin = myskin;
 		
-	if (windowrespiratorio == 2) 
+	if (windowlinfatico == 2) 
 	{
 	
 		if (GUI.Button(new Rect(125,460,20,50), "<")) 
 		{
-			windowrespiratorio = 0;	
+			windowlinfatico = 0;	
 		}		//	FIM BTN-X
 		
 		windowRect2 = GUI.Window(7, windowRect2, Window2, "outros sistemas"); 
@@ -33,11 +33,11 @@ public virtual void OnGUI ()
 	}
 		
 	/////	BTN WIN 2 < >
-	if (windowrespiratorio == 0)
+	if (windowlinfatico == 0)
 	{		
 		if (GUI.Button(new Rect(125,460,20,50), ">")) 
 		{	
-			windowrespiratorio = 2;
+			windowlinfatico = 2;
 		}// Fim Btn
 	}//Fim Janela 2	
 		
@@ -65,7 +65,7 @@ public virtual void Window2 (int windowID)
 	//	"<" for window 2
 	if (GUI.Button (new Rect(10,225,100,20), "< fechar"))
 	{
-		windowrespiratorio = 0;
+		windowlinfatico = 0;
 	}
 	
 	// Make the window be draggable.

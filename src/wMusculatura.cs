@@ -58,7 +58,7 @@ public class wMusculatura : MonoBehaviour
 	{	
 	// Captures onScreenControl.scaleY as it is when the component is constructed; later scale
 	// changes do not update ScaleY.
-	ScaleY = 1 * onScreenControl.scaleY;
+	ScaleY = onScreenControl.scaleY;
 	}
 
 	public void OnGUI()	{
