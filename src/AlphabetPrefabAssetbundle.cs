@@ -7,6 +7,5 @@ public class AlphabetPrefabAssetbundle
     /// <summary>
     /// Has no behaviour.
     /// </summary>
-    public AlphabetPrefabAssetbundle (){}
     public virtual void  Main (){}
 }

@@ -10,8 +10,8 @@ public class AnimationSpeed : MonoBehaviour
     
     public AnimationSpeed ()
     {
-        this.statename = (string) "defaulto";
-        this.speed = (float) 0.5f;
+        this.statename = "defaulto";
+        this.speed = 0.5f;
     }
     
     public virtual void Start ()

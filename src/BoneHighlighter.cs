@@ -22,7 +22,7 @@ public class BoneHighlighter : MonoBehaviour
 	{
 		if (gameObject.tag == "select")
 		{
-			renderer.material.color = new Color((float)1, (float)0, (float)1, (float)1);
+			renderer.material.color = new Color(1, 0, 1, 1);
 		}
 	}
 	
@@ -44,7 +44,7 @@ public class BoneHighlighter : MonoBehaviour
 		}
 		legendav2.legendaSize = legendaSize;
 		// Each hover frame turns the outline on again, and OnMouseExit turns it off.
-		Highlighter.On(new Color((float)0.3, (float)0.9, (float)1, (float)1));
+		Highlighter.On(new Color(0.3f, 0.9f, 1, 1));
 		// botao steps through 0, 1, 2, 3 and back to 0, one right-button press or release per
 		// step. One click marks the bone and the next click unmarks it. Because each step needs a
 		// separate down or up event, one frame never moves more than one step.
@@ -54,35 +54,33 @@ public class BoneHighlighter : MonoBehaviour
 			// click removes its mark instead of adding it again.
 			if (gameObject.tag == "select")
 			{
-				botao = (int)2;
+				botao = 2;
 			}
 			if (Input.GetMouseButtonDown(1))
 			{
-				renderer.material.color = new Color((float)1, (float)0, (float)1, (float)1);
+				renderer.material.color = new Color(1, 0, 1, 1);
 				gameObject.tag = "select";
 				// This tells botaoExcluir that at least one bone is marked.
-				botaoExcluir.excluir = (int)1;
+				botaoExcluir.excluir = 1;
 				Debug.Log("0down");
-				botao = (int)1;
-				isolar = (int)1;
+				botao = 1;
+				isolar = 1;
 			}
 		}
 		if (botao == 1 && Input.GetMouseButtonUp(1))
 		{
-			{
-				botao = (int)2;
-				isolar = (int)1;
-				Debug.Log("0up");
-			}
+			botao = 2;
+			isolar = 1;
+			Debug.Log("0up");
 		}
 		if (botao == 2 && Input.GetMouseButtonDown(1))
 		{
-			renderer.material.color = (Color)realmaterial;
+			renderer.material.color = realmaterial;
 			// This puts back the tag the bone had when Main ran, so other scripts can find it by
 			// its normal tag again.
-			gameObject.tag = (string)((object)realtag2 is string ? (object)realtag2 : Boo.Lang.Runtime.RuntimeServices.Coerce(realtag2, typeof(string)));
-			botao = (int)3;
-			isolar = (int)0;
+			gameObject.tag = realtag2;
+			botao = 3;
+			isolar = 0;
 			Debug.Log("1down");
 			print(gameObject.tag);
 		}
@@ -92,21 +90,21 @@ public class BoneHighlighter : MonoBehaviour
 			// carries "select".
 			if (GameObject.FindWithTag("select") == null)
 			{
-				botaoExcluir.excluir = (int)0;
-				botaoExcluir.incluir = (int)0;
+				botaoExcluir.excluir = 0;
+				botaoExcluir.incluir = 0;
 			}
-			botao = (int)0;
-			isolar = (int)0;
+			botao = 0;
+			isolar = 0;
 			Debug.Log("1up");
 		}
 		// The mark colour is set last so it wins over the hover colour set earlier in this frame.
 		if (gameObject.tag != "select")
 		{
-			renderer.material.color = new Color((float)0.3, (float)0.9, (float)1, (float)1);
+			renderer.material.color = new Color(0.3f, 0.9f, 1, 1);
 		}
 		if (gameObject.tag == "select")
 		{
-			renderer.material.color = new Color((float)1, (float)0, (float)1, (float)1);
+			renderer.material.color = new Color(1, 0, 1, 1);
 		}
 	}
 	
@@ -114,20 +112,20 @@ public class BoneHighlighter : MonoBehaviour
 	{
 		if (gameObject.tag != "select")
 		{
-			renderer.material.color = new Color((float)0.3, (float)0.9, (float)1, (float)1);
+			renderer.material.color = new Color(0.3f, 0.9f, 1, 1);
 		}
 		PanToggle.ActiveState = "0";
 		// A press counts as a double click when it comes within doubleclickTime of the last
 		// release. For example, a release at 5.0 s and a press at 5.6 s with a window of 1 s gives
 		// 5.6 < 6.0, so select becomes 1.
-		if (!(Time.time >= clickTime + doubleclickTime) & !doubleclicked)
+		if (Time.time < clickTime + doubleclickTime && !doubleclicked)
 		{
-			select = (int)1;
+			select = 1;
 		}
 		if (select == 1)
 		{
 			// CubePan is given this bone as its target and told to move toward it.
-			CubePan.movimento = (int)1;
+			CubePan.movimento = 1;
 			CubePan.alvo = gameObject;
 		}
 		// The detail tag of this bone is passed to isolarossos2, which gathers objects by that tag
@@ -151,11 +149,11 @@ public class BoneHighlighter : MonoBehaviour
 		}
 		if (gameObject.tag != "select")
 		{
-			renderer.material.color = new Color((float)0.3, (float)0.9, (float)1, (float)1);
+			renderer.material.color = new Color(0.3f, 0.9f, 1, 1);
 		}
 		if (gameObject.tag == "select")
 		{
-			renderer.material.color = new Color((float)1, (float)0, (float)1, (float)1);
+			renderer.material.color = new Color(1, 0, 1, 1);
 		}
 	}
 	
@@ -165,11 +163,11 @@ public class BoneHighlighter : MonoBehaviour
 		clickTime = Time.time;
 		if (gameObject.tag != "select")
 		{
-			renderer.material.color = (Color)realmaterial;
+			renderer.material.color = realmaterial;
 		}
 		if (gameObject.tag == "select")
 		{
-			renderer.material.color = new Color((float)1, (float)0, (float)1, (float)1);
+			renderer.material.color = new Color(1, 0, 1, 1);
 		}
 		// OnMouseDown set ActiveState to "0", and this sets it back to "1" on release.
 		PanToggle.ActiveState = "1";
@@ -180,14 +178,14 @@ public class BoneHighlighter : MonoBehaviour
 	{
 		if (gameObject.tag != "select")
 		{
-			renderer.material.color = (Color)realmaterial;
+			renderer.material.color = realmaterial;
 		}
 		if (gameObject.tag == "select")
 		{
-			renderer.material.color = new Color((float)1, (float)0, (float)1, (float)1);
+			renderer.material.color = new Color(1, 0, 1, 1);
 		}
 		legendav2.legenda2 = String.Empty;
-		select = (int)0;
+		select = 0;
 		Highlighter.Off();
 	}
 	
@@ -218,9 +216,9 @@ public class BoneHighlighter : MonoBehaviour
 	[NonSerialized]
 	public static object newxray;
 	
-	private object realmaterial;
+	private Color realmaterial;
 	
-	private object realtag2;
+	private string realtag2;
 	
 	[NonSerialized]
 	public static object realtag;
@@ -249,10 +247,6 @@ public class BoneHighlighter : MonoBehaviour
 		clickTime = -999;
 		// This default is copied into legendav2.legendaSize on every hover.
 		legendaSize = 200;
-	}
-	
-	static BoneHighlighter()
-	{
 	}
 	
 	protected HighlightableObject Highlighter;

@@ -28,7 +28,7 @@ public class BonePartSelector
         PanToggle.ActiveState = "0";
         // A second press within doubleclickTime of the last release selects the object.
         // doubleclicked is never set, so that condition is always true.
-        if(!(Time.time >= clickTime + doubleclickTime) &&  !doubleclicked) 
+        if(Time.time < clickTime + doubleclickTime &&  !doubleclicked) 
             select = 1;
         if(select == 1){
             CubePan.movimento = 1;

@@ -4,7 +4,6 @@ public class MouseFollowLabel
 :
     MonoBehaviour
 {
-    public MouseFollowLabel (){}
     public virtual void  Update (){
         // The text is overwritten every frame, so the "legenda" set in Main does not last.
         guiText.text = "nada2";

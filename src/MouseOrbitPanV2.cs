@@ -49,7 +49,7 @@ public class MouseOrbitPanV2 : MonoBehaviour
         this.ySpeed = 120f;
         this.yMinLimit = -20;
         this.yMaxLimit = 80;
-        this.distanceMin = ((float) .5f);
+        this.distanceMin = .5f;
         this.distanceMax = 15;
     }
     
@@ -68,9 +68,9 @@ public class MouseOrbitPanV2 : MonoBehaviour
     
     public virtual void LateUpdate ()
     {
-        if (!(this.transform.position.z >= 0))
+        if (this.transform.position.z < 0)
             posicao = "frente";
-        if (!(this.transform.position.z <= 0))
+        if (this.transform.position.z > 0)
             posicao = "tras";
         // Levels 3 and 5 override the inspector wheel speed.
         if (Application.loadedLevel == 3)
@@ -79,30 +79,30 @@ public class MouseOrbitPanV2 : MonoBehaviour
             velocidadeWhell = 400;
         // Zoom is proportional to distance: 10 − 0.1 × 40 × 10 × 0.02 gives 9.2, clamped to
         // 0.5..15.
-        distance = Mathf.Clamp(distance - Input.GetAxis((string) "Mouse ScrollWheel") * ((float) velocidadeWhell) * distance * Time.deltaTime, this.distanceMin, (float) this.distanceMax);
+        distance = Mathf.Clamp(distance - Input.GetAxis("Mouse ScrollWheel") * velocidadeWhell * distance * Time.deltaTime, this.distanceMin, this.distanceMax);
         x += distance * 0;
-        Quaternion a = Quaternion.Euler(y, x, (float) 0);
-        Vector3 z = ((Vector3) (((Vector3) (a * new Vector3(((float) 0), ((float) 0), ((float) - distance)))) + (this.target != null ? target.position : Vector3.zero)));
+        Quaternion a = Quaternion.Euler(y, x, 0);
+        Vector3 z = a * new Vector3(0, 0, -distance) + (this.target != null ? target.position : Vector3.zero);
         if (this.target != null)
         {
             if (PanToggle.ActiveState == "0")
                 if (Input.GetMouseButton(0))
                 {
                     // One axis unit turns 12.5° yaw or 2.4° pitch; pitch stays within −20..80.
-                    x += Input.GetAxis((string) "Mouse X") * ((float) this.xSpeed) * 0.05f;
-                    y -= Input.GetAxis((string) "Mouse Y") * ((float) this.ySpeed) * 0.02f;
+                    x += Input.GetAxis("Mouse X") * this.xSpeed * 0.05f;
+                    y -= Input.GetAxis("Mouse Y") * this.ySpeed * 0.02f;
                     y = ClampAngle(y, this.yMinLimit, this.yMaxLimit);
-                    a = Quaternion.Euler(y, x, (float) 0);
-                    z = ((Vector3) (((Vector3) (a * new Vector3(((float) 0), ((float) 0), ((float) - distance)))) + target.position));
+                    a = Quaternion.Euler(y, x, 0);
+                    z = a * new Vector3(0, 0, -distance) + target.position;
                 }
             this.transform.rotation = a;
             this.transform.position = z;
         }
         // Key zoom runs after the clamp, so distance may leave bounds until next frame.
-        if (Input.GetKey((string) "-"))
-            distance += ((float) 1.5f) * distance * Time.deltaTime;
-        if (Input.GetKey((string) "="))
-            distance -= ((float) 1.5f) * distance * Time.deltaTime;
+        if (Input.GetKey("-"))
+            distance += 1.5f * distance * Time.deltaTime;
+        if (Input.GetKey("="))
+            distance -= 1.5f * distance * Time.deltaTime;
         // Auto-rotate: mode 1 turns 2°, mode 2 8° per second.
         if (botaoRotate.rotate == 1)
             x -= 2 * Time.deltaTime;
@@ -113,9 +113,9 @@ public class MouseOrbitPanV2 : MonoBehaviour
     public static float ClampAngle (float angle, float min, float max)
     {
         // Wraps by one turn only; angles beyond ±720 stay out of range before clamping.
-        if (!(angle >= -360))
+        if (angle < -360)
             angle += 360;
-        if (!(angle <= 360))
+        if (angle > 360)
             angle -= 360;
         return Mathf.Clamp(angle, min, max);
     }

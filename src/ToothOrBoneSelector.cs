@@ -26,7 +26,7 @@ public class ToothOrBoneSelector
         legendav2.legenda3 = sendtext;
         PanToggle.ActiveState = "0";
         // The double-click window here is 1 second, against 0.5 in BonePartSelector.
-        if(!(Time.time >= clickTime + doubleclickTime) &&  !doubleclicked) 
+        if(Time.time < clickTime + doubleclickTime &&  !doubleclicked) 
             select = 1;
         if(select == 1){
             // Unlike the bone selector, this sets the camera target but does not change any tags.

@@ -4,7 +4,6 @@ public class background
 :
     MonoBehaviour
 {
-    public background (){}
     public virtual void  OnMouseOver (){
         // Hovering the background sets PanToggle.ActiveState back to "1", the same value the
         // selectors set on mouse up.

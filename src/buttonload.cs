@@ -9,7 +9,7 @@ public class buttonload : MonoBehaviour
     {
         GUI.skin = myskin;
         // Loads scene index 2 from the build settings.
-        if (GUI.Button(new Rect((float)(Screen.width - 50), (float)140, (float)25, (float)25), "LO"))
+        if (GUI.Button(new Rect(Screen.width - 50, 140, 25, 25), "LO"))
         {
             Application.LoadLevel(2);
         }

@@ -9,7 +9,7 @@ public class buttonloadmusc : MonoBehaviour
     {
         GUI.skin = myskin;
         // Loads scene index 2, the same scene as buttonload.
-        if (GUI.Button(new Rect((float)(Screen.width - 170), (float)45, (float)160, (float)25), "voltar p/ Musculatura humana"))
+        if (GUI.Button(new Rect(Screen.width - 170, 45, 160, 25), "voltar p/ Musculatura humana"))
         {
             Application.LoadLevel(2);
         }

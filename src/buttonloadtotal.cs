@@ -11,7 +11,7 @@ public class buttonloadtotal : MonoBehaviour
     {
         GUI.skin = myskin;
         // Same action as buttonload, shown with the gift texture instead of text.
-        if (GUI.Button(new Rect((float)(Screen.width - 50), (float)140, (float)25, (float)25), gift))
+        if (GUI.Button(new Rect(Screen.width - 50, 140, 25, 25), gift))
         {
             Application.LoadLevel(2);
         }

@@ -30,9 +30,9 @@ public class compret : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.skin = myskin;
-        GUI.Label(new Rect((float)(Screen.width / 2 - 250), (float)(Screen.height / 2 + 10), (float)500, (float)22), ag1br);
-        GUI.Label(new Rect((float)(Screen.width / 2 - 250), (float)(Screen.height / 2 + 50), (float)500, (float)22), ag2br);
-        GUI.Label(new Rect((float)50, (float)(Screen.height / 2 + 100), (float)(Screen.width - 100), (float)130), ag3br);
+        GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 10, 500, 22), ag1br);
+        GUI.Label(new Rect(Screen.width / 2 - 250, Screen.height / 2 + 50, 500, 22), ag2br);
+        GUI.Label(new Rect(50, Screen.height / 2 + 100, Screen.width - 100, 130), ag3br);
     }
 
     public virtual void Main()

@@ -22,7 +22,7 @@ public class framerate : MonoBehaviour
     {
         if (!guiText)
         {
-            MonoBehaviour.print("FramesPerSecond needs a GUIText component!");
+            print("FramesPerSecond needs a GUIText component!");
             enabled = false;
         }
         else
@@ -41,9 +41,9 @@ public class framerate : MonoBehaviour
         // Publishes the result once every updateInterval seconds, then resets the accumulators.
         if (!(timeleft > 0f))
         {
-            guiText.text = "Framerate:" + (accum / (float)frames).ToString("f2");
-            framerate2 = (int)(accum / (float)frames);
-            LastFrameRateValue = accum / (float)frames;
+            guiText.text = "Framerate:" + (accum / frames).ToString("f2");
+            framerate2 = (int)(accum / frames);
+            LastFrameRateValue = accum / frames;
             timeleft = updateInterval;
             accum = 0f;
             frames = 0;

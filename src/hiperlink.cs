@@ -10,17 +10,13 @@ public class hiperlink : MonoBehaviour
 	{
 		// The button opens the help page in the system browser, and the scene itself does not
 		// change.
-		if (GUI.Button(new Rect((float)10, (float)160, (float)110, (float)50), "ajuda / saiba +"))
+		if (GUI.Button(new Rect(10, 160, 110, 50), "ajuda / saiba +"))
 		{
 			Application.OpenURL("http://www.anatomia.example/anatomia-ossos.asp?v=1.2");
 		}
 	}
 	
 	public virtual void Main()
-	{
-	}
-	
-	public hiperlink()
 	{
 	}
 }

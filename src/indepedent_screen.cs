@@ -4,7 +4,6 @@ public class indepedent_screen
 :
     MonoBehaviour
 {
-    public indepedent_screen (){}
     /// <summary>
     /// Unity does not call OnStart on its own, so this runs only if called explicitly. It scales
     /// GUI for an 800x600 layout; at 1600x900, sw=2 and sh=1.5.

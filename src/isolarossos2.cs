@@ -20,55 +20,37 @@ public class isolarossos2 : MonoBehaviour
 			estados = GameObject.FindGameObjectsWithTag("osso");
 			// moverdetalhes holds the tag set by the last clicked bone, "vazio" by default. An
 			// undefined tag makes this search throw.
-			detalhes = GameObject.FindGameObjectsWithTag((string)(moverdetalhes is string ? moverdetalhes : Boo.Lang.Runtime.RuntimeServices.Coerce(moverdetalhes, typeof(string))));
+			detalhes = GameObject.FindGameObjectsWithTag(moverdetalhes);
 		}
-		if (isolar == 0 && GUI.Button(new Rect((float)10, (float)60, (float)110, (float)50), "- isolar"))
+		if (isolar == 0 && GUI.Button(new Rect(10, 60, 110, 50), "- isolar"))
 		{
-			GameObject oss;
-			int i = 0;
-			GameObject[] bones = estados;
-			int boneCount = bones.Length;
-			for (; i < boneCount; i++)
+			foreach (GameObject oss in estados)
 			{
-				oss = bones[i];
 				// The move happens in the bone's local space. Moving back by -100 returns it to
 				// the same place only if its rotation has not changed in the meantime.
-				oss.transform.Translate(new Vector3((float)0, (float)0, (float)100));
+				oss.transform.Translate(new Vector3(0, 0, 100));
 			}
-			int i2 = 0;
-			GameObject[] details = detalhes;
-			int detailCount = details.Length;
-			for (; i2 < detailCount; i2++)
+			foreach (GameObject oss in detalhes)
 			{
-				oss = details[i2];
 				// Every object with the detail tag is shown and stacked at the world origin.
 				oss.renderer.enabled = true;
-				oss.transform.position = new Vector3((float)0, (float)0, (float)0);
+				oss.transform.position = new Vector3(0, 0, 0);
 			}
-			isolar = (int)1;
+			isolar = 1;
 		}
-		if (isolar == 1 && GUI.Button(new Rect((float)10, (float)60, (float)110, (float)50), "+ isolar"))
+		if (isolar == 1 && GUI.Button(new Rect(10, 60, 110, 50), "+ isolar"))
 		{
-			GameObject oss;
-			int i = 0;
-			GameObject[] bones = estados;
-			int boneCount = bones.Length;
-			for (; i < boneCount; i++)
+			foreach (GameObject oss in estados)
 			{
-				oss = bones[i];
-				oss.transform.Translate(new Vector3((float)0, (float)0, (float)-100));
+				oss.transform.Translate(new Vector3(0, 0, -100));
 			}
-			int i2 = 0;
-			GameObject[] details = detalhes;
-			int detailCount = details.Length;
-			for (; i2 < detailCount; i2++)
+			foreach (GameObject oss in detalhes)
 			{
-				oss = details[i2];
 				// Details are hidden and parked at y = 100 until the next isolation.
 				oss.renderer.enabled = false;
-				oss.transform.position = new Vector3((float)0, (float)100, (float)0);
+				oss.transform.position = new Vector3(0, 100, 0);
 			}
-			isolar = (int)0;
+			isolar = 0;
 		}
 	}
 	
@@ -76,19 +58,11 @@ public class isolarossos2 : MonoBehaviour
 	{
 	}
 	
-	public isolarossos2()
-	{
-	}
-	
-	static isolarossos2()
-	{
-	}
-	
 	[NonSerialized]
 	public static int isolar;
 	
 	[NonSerialized]
-	public static object moverdetalhes = "vazio";
+	public static string moverdetalhes = "vazio";
 	
 	public GameObject[] estados;
 	

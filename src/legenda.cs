@@ -30,41 +30,39 @@ public class legenda : MonoBehaviour
 		{
 			if (Input.GetMouseButtonDown(1))
 			{
-				renderer.material.color = new Color((float)1, (float)0, (float)1, (float)1);
+				renderer.material.color = new Color(1, 0, 1, 1);
 				gameObject.tag = "select";
 				Debug.Log("0down");
-				botao = (int)1;
-				isolar = (int)1;
+				botao = 1;
+				isolar = 1;
 			}
 		}
 		if (botao == 1 && Input.GetMouseButtonUp(1))
 		{
-			{
-				botao = (int)2;
-				isolar = (int)1;
-				Debug.Log("0up");
-			}
+			botao = 2;
+			isolar = 1;
+			Debug.Log("0up");
 		}
 		if (botao == 2 && Input.GetMouseButtonDown(1))
 		{
 			renderer.material.color = (Color)realmaterial;
-			gameObject.tag = (string)((object)realtag2 is string ? (object)realtag2 : Boo.Lang.Runtime.RuntimeServices.Coerce(realtag2, typeof(string)));
-			botao = (int)3;
-			isolar = (int)0;
+			gameObject.tag = realtag2;
+			botao = 3;
+			isolar = 0;
 			Debug.Log("1down");
 			print(gameObject.tag);
 		}
 		if (botao == 3 && Input.GetMouseButtonUp(1))
 		{
-			botao = (int)0;
-			isolar = (int)0;
+			botao = 0;
+			isolar = 0;
 			Debug.Log("1up");
 		}
 		// While the bone is marked (isolar is 1), its mark colour is left alone. Otherwise the
 		// hover colour is applied.
 		if (isolar == 0)
 		{
-			gameObject.renderer.material.color = new Color((float)0.3, (float)0.9, (float)1, (float)1);
+			gameObject.renderer.material.color = new Color(0.3f, 0.9f, 1, 1);
 		}
 	}
 	
@@ -72,18 +70,18 @@ public class legenda : MonoBehaviour
 	{
 		if (isolar == 0)
 		{
-			gameObject.renderer.material.color = new Color((float)0.3, (float)0.9, (float)1, (float)1);
+			gameObject.renderer.material.color = new Color(0.3f, 0.9f, 1, 1);
 		}
 		PanToggle.ActiveState = "0";
 		// A press within doubleclickTime of the last release sets select, and that sends CubePan
 		// to this object.
-		if (!(Time.time >= clickTime + doubleclickTime) & !doubleclicked)
+		if (Time.time < clickTime + doubleclickTime && !doubleclicked)
 		{
-			select = (int)1;
+			select = 1;
 		}
 		if (select == 1)
 		{
-			CubePan.movimento = (int)1;
+			CubePan.movimento = 1;
 			CubePan.alvo = gameObject;
 		}
 		isolarossos2.moverdetalhes = legendadetalhe;
@@ -123,7 +121,7 @@ public class legenda : MonoBehaviour
 			gameObject.renderer.material.color = (Color)realmaterial;
 		}
 		legendav2.legenda2 = String.Empty;
-		select = (int)0;
+		select = 0;
 	}
 	
 	public virtual void Main()
@@ -153,7 +151,7 @@ public class legenda : MonoBehaviour
 	
 	public object realmaterial;
 	
-	private object realtag2;
+	private string realtag2;
 	
 	[NonSerialized]
 	public static object realtag;
@@ -177,9 +175,5 @@ public class legenda : MonoBehaviour
 		doubleclickTime = 1;
 		// With -999 the first press can never fall inside the double-click window.
 		clickTime = -999;
-	}
-	
-	static legenda()
-	{
 	}
 }

@@ -15,11 +15,11 @@ public class legendaOssos : MonoBehaviour
 		// frame.
 		if (gameObject.tag == "osso")
 		{
-			select = (int)0;
+			select = 0;
 		}
 		if (gameObject.tag == "dente")
 		{
-			select = (int)0;
+			select = 0;
 		}
 	}
 	
@@ -58,13 +58,13 @@ public class legendaOssos : MonoBehaviour
 				renderer.material.color = Color.red;
 			}
 			PanToggle.ActiveState = "0";
-			if (!(Time.time >= clickTime + doubleclickTime) & !doubleclicked)
+			if (Time.time < clickTime + doubleclickTime && !doubleclicked)
 			{
-				select = (int)1;
+				select = 1;
 			}
 			if (select == 1)
 			{
-				CubePan.movimento = (int)1;
+				CubePan.movimento = 1;
 				CubePan.alvo = gameObject;
 				// Teeth keep their "dente" tag and are never made the "alvo" target.
 				if (gameObject.tag != "dente")
@@ -138,7 +138,7 @@ public class legendaOssos : MonoBehaviour
 		{
 			renderer.material.color = (Color)realmaterial;
 			legendav2.legenda2 = String.Empty;
-			select = (int)0;
+			select = 0;
 		}
 	}
 	

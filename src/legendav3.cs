@@ -16,11 +16,11 @@ public class legendav3 : MonoBehaviour
 		// next frame.
 		if (gameObject.tag == "osso")
 		{
-			select = (int)0;
+			select = 0;
 		}
 		if (gameObject.tag == "dente")
 		{
-			select = (int)0;
+			select = 0;
 		}
 	}
 	
@@ -56,13 +56,13 @@ public class legendav3 : MonoBehaviour
 		}
 		PanToggle.ActiveState = "0";
 		// The first press never qualifies as a double click, because clickTime starts at -999.
-		if (!(Time.time >= clickTime + doubleclickTime) & !doubleclicked)
+		if (Time.time < clickTime + doubleclickTime && !doubleclicked)
 		{
-			select = (int)1;
+			select = 1;
 		}
 		if (select == 1)
 		{
-			CubePan.movimento = (int)1;
+			CubePan.movimento = 1;
 			CubePan.alvo = gameObject;
 			// Teeth are never retagged. Any other bone takes "alvo" from every other object.
 			if (gameObject.tag != "dente")
@@ -124,7 +124,7 @@ public class legendav3 : MonoBehaviour
 	{
 		renderer.material.color = (Color)realmaterial;
 		legendav2.legenda2 = String.Empty;
-		select = (int)0;
+		select = 0;
 	}
 	
 	public virtual void Main()

@@ -4,7 +4,6 @@ public class resetcamera
 :
     MonoBehaviour
 {
-    public resetcamera (){}
     public virtual void  Main (){
         // Sets a static distance, so it affects every orbit camera that reads
         // MouseOrbitPanV2.distance.

@@ -37,7 +37,7 @@ public class slider1 : MonoBehaviour
         // The float is truncated to int, so 8 covers 8.0 up to just under 9, and 9 is reached only
         // at the far right. The values 9 and 0 to 3 have no branch. OnGUI can run several times
         // per frame, so the branch for the current value runs again on every call.
-        slider = (int) GUI.HorizontalSlider(new Rect(25f, 25f, 100f, 30f), (float) slider, 0f, 9f);
+        slider = (int) GUI.HorizontalSlider(new Rect(25f, 25f, 100f, 30f), slider, 0f, 9f);
         // Level 8 shows the first layer again with each region's own material, which was saved in
         // Main, and gives each part without one a MeshCollider.
         if (slider == 8)
