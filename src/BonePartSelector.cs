@@ -36,7 +36,7 @@ public class BonePartSelector
             // Moves the "alvo" tag from the previous target, if any, to this object.
             limpatag = GameObject.FindWithTag("alvo");
             if(limpatag != null)
-                limpatag.gameObject.tag = "osso";
+                limpatag.tag = "osso";
             isolarossos2.moverdetalhes = legendadetalhe;
             gameObject.tag = "alvo";
             print(gameObject.tag);

@@ -7,9 +7,8 @@ public class MouseFollowLabel
     public virtual void  Update (){
         // The text is overwritten every frame, so the "legenda" set in Main does not last.
         guiText.text = "nada2";
-        var mousePos = Input.mousePosition;
         // Offsets the label to the mouse position, in pixels.
-        guiText.pixelOffset = mousePos;
+        guiText.pixelOffset = Input.mousePosition;
     }
     public virtual void  Main (){
         guiText.text = "legenda";

@@ -4,8 +4,6 @@ public class dontDestroy
 :
     MonoBehaviour
 {
-    public dontDestroy (){
-    }
     /// <summary>
     /// DontDestroyOnLoad is called every frame, so the object survives scene loads until level
     /// index 1 is loaded, and then it destroys itself.

@@ -39,7 +39,7 @@ public class framerate : MonoBehaviour
         accum += Time.timeScale / Time.deltaTime;
         frames++;
         // Publishes the result once every updateInterval seconds, then resets the accumulators.
-        if (!(timeleft > 0f))
+        if (timeleft <= 0f)
         {
             guiText.text = "Framerate:" + (accum / frames).ToString("f2");
             framerate2 = (int)(accum / frames);

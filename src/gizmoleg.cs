@@ -4,13 +4,12 @@ public class gizmoleg : MonoBehaviour {
 
 public Texture labelIcon;
 public Transform target;
-Vector3 thisTransform;
+Vector3 viewportPoint;
 public string textbr;
 public string textus;
 
 public void OnGUI () {
-thisTransform = Camera.main.WorldToViewportPoint (target.position);
-bool mostrar = true;
+viewportPoint = Camera.main.WorldToViewportPoint (target.position);
 
 		GUI.skin = botaoPele.myskin2;
 		labelIcon = botaoPele.gizmoleg; 
@@ -24,16 +23,16 @@ bool mostrar = true;
 		 if(botaoSkyboxCranio.claro == 1) {GUI.color = Color.black;}
 		 }
 		 
-		if((gameObject.renderer.enabled == mostrar)){
-		GUI.Label (new Rect(thisTransform.x * Screen.width,Screen.height - thisTransform.y * Screen.height + onScreenControl.scaleAverage,18 * onScreenControl.scaleAverage,18 * onScreenControl.scaleAverage), labelIcon);	
+		if(gameObject.renderer.enabled){
+		GUI.Label (new Rect(viewportPoint.x * Screen.width,Screen.height - viewportPoint.y * Screen.height + onScreenControl.scaleAverage,18 * onScreenControl.scaleAverage,18 * onScreenControl.scaleAverage), labelIcon);	
 		// textbr in every language: legendav4.Main puts the demo notice there, and this edition shows no textus.
-		GUI.Label (new Rect(thisTransform.x * Screen.width + 15 * onScreenControl.scaleAverage,Screen.height - thisTransform.y * Screen.height,150 * onScreenControl.scaleAverage,20 * onScreenControl.scaleAverage), textbr);
+		GUI.Label (new Rect(viewportPoint.x * Screen.width + 15 * onScreenControl.scaleAverage,Screen.height - viewportPoint.y * Screen.height,150 * onScreenControl.scaleAverage,20 * onScreenControl.scaleAverage), textbr);
 }
 }
 
 public void Main () {
 target = gameObject.transform;
-textbr = ((legendav4)gameObject.GetComponent(typeof(legendav4))).textbr;
-textus = ((legendav4)gameObject.GetComponent(typeof(legendav4))).textus;
+textbr = gameObject.GetComponent<legendav4>().textbr;
+textus = gameObject.GetComponent<legendav4>().textus;
 }
 }

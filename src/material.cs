@@ -23,8 +23,4 @@ public class material : MonoBehaviour
 	public Material Certo2;
 	
 	public Material raiox;
-	
-	public material()
-	{
-	}
 }

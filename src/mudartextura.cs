@@ -22,11 +22,11 @@ public class mudartextura : MonoBehaviour
         // material texture alone.
         if (isolarossos2.isolar == 0)
         {
-            base.renderer.material.SetTexture("_MainTex", DefaultTexture);
+            renderer.material.SetTexture("_MainTex", DefaultTexture);
         }
         if (isolarossos2.isolar == 1)
         {
-            base.renderer.material.SetTexture("_MainTex", AlternateTexture);
+            renderer.material.SetTexture("_MainTex", AlternateTexture);
         }
     }
 
@@ -35,6 +35,6 @@ public class mudartextura : MonoBehaviour
     /// </summary>
     public virtual void Main()
     {
-        DefaultTexture = base.renderer.material.GetTexture("_MainTex");
+        DefaultTexture = renderer.material.GetTexture("_MainTex");
     }
 }

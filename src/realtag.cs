@@ -2,17 +2,16 @@ using UnityEngine;
 [System.Serializable]
 public class realtag : MonoBehaviour{
 /// <summary>
-/// Holds the tag as it was when Main ran; Main is not a Unity callback here, so jh stays null until
-/// something calls it.
+/// Holds the tag as it was when Main ran, when the object loaded.
 /// </summary>
-private object jh;
+private string savedTag;
 [System.NonSerialized] public static int putrealtag=0;
 public void Update () {
 if(putrealtag==1){
-gameObject.tag=(string)jh;
+gameObject.tag=savedTag;
 }//if
 }//finish Update
 public void Main () {
-jh=gameObject.tag;
+savedTag=gameObject.tag;
 }//finish Main
 }//finish class realtag

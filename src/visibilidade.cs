@@ -14,11 +14,11 @@ public class visibilidade : MonoBehaviour
     {
         if (ossos == "1")
         {
-            base.renderer.enabled = true;
+            renderer.enabled = true;
         }
         if (ossos == "0")
         {
-            base.renderer.enabled = false;
+            renderer.enabled = false;
         }
         ossos = "2";
     }

@@ -6,15 +6,15 @@ namespace CompilerGenerated
     [Serializable]
     internal sealed class TouchUpAdapter
     {
-        protected br Callback;
+        private TouchUpCallback Callback;
 
-        public TouchUpAdapter(br from)
+        public TouchUpAdapter(TouchUpCallback from)
         {
             this.Callback = from;
         }
 
         /// <summary>
-        /// The touch position is dropped, because the br callback takes no arguments.
+        /// The touch position is dropped, because the callback takes no arguments.
         /// </summary>
         public void Invoke(Vector2 pos)
         {
@@ -22,9 +22,9 @@ namespace CompilerGenerated
         }
 
         /// <summary>
-        /// Wraps a br so that it can be registered where IT_Gesture expects a TouchUpHandler.
+        /// Wraps a TouchUpCallback so that it can be registered where IT_Gesture expects a TouchUpHandler.
         /// </summary>
-        public static IT_Gesture.TouchUpHandler Adapt(br from)
+        public static IT_Gesture.TouchUpHandler Adapt(TouchUpCallback from)
         {
             return new IT_Gesture.TouchUpHandler(new TouchUpAdapter(from).Invoke);
         }

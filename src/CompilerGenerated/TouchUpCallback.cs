@@ -6,5 +6,5 @@ namespace CompilerGenerated
     /// The callback that TouchUpAdapter wraps: teste hands its onTouchUpE, which takes no arguments.
     /// </summary>
     [Serializable]
-    public delegate void br();
+    public delegate void TouchUpCallback();
 }
